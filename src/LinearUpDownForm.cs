@@ -240,8 +240,8 @@ namespace PltSim
                 iLineX2 *= 60;
             }
             // dA1 and dA2 come from the time values in seconds and the swapped values, and are
-            // passed on with the array. iRetc is set here but never read.
-            iRetc = ComFuncLine.CalculScalConst(iLineX1, iLineX2, iLineY1, iLineY2, out dA1, out dA2);
+            // passed on with the array.
+            ComFuncLine.CalculScalConst(iLineX1, iLineX2, iLineY1, iLineY2, out dA1, out dA2);
 
 
             iActOpeData[0] = OutDevInfo.sDevKnd;

@@ -1,0 +1,4 @@
+namespace PltDefine
+{
+	// Named by a using in COmronLan.cs: nothing is defined under it.
+}

@@ -1,0 +1,19 @@
+#!/usr/bin/env bash
+# Builds PltSim and its tests, runs them under Mono (in Xvfb), and prints "N passed, N failed".
+set -u
+cd "$(dirname "$0")"
+export MONO_IOMAP=all
+dotnet build tests/PltSim.Tests/PltSim.Tests.csproj -nologo -v q || exit 1
+runner=~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe
+xml=$(mktemp)
+xvfb-run -a mono "$runner" tests/PltSim.Tests/bin/Debug/net48/PltSim.Tests.dll -parallel none -xml "$xml"
+rc=$?
+total=$(grep -o 'total="[0-9]*"' "$xml" | head -1 | grep -o '[0-9]*')
+failed=$(grep -o 'failed="[0-9]*"' "$xml" | head -1 | grep -o '[0-9]*')
+errors=$(grep -o 'errors="[0-9]*"' "$xml" | head -1 | grep -o '[0-9]*')
+skipped=$(grep -o 'skipped="[0-9]*"' "$xml" | head -1 | grep -o '[0-9]*')
+failed=$(( ${failed:-0} + ${errors:-0} ))
+passed=$(( ${total:-0} - failed - ${skipped:-0} ))
+rm -f "$xml"
+echo "$passed passed, $failed failed"
+[ "$rc" -eq 0 ] && [ "$failed" -eq 0 ] && [ "${total:-0}" -gt 0 ]

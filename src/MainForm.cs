@@ -1016,13 +1016,13 @@ namespace PltSim
                 strImgFname                 = strCurDir + @"\Pic\AutoSim.gif";
                 AutoSimButton.BackColor     = Color.Orange;
                 AutoSimButton.Text          = "       模擬自動";
-                AutoSimButton.Image         = Image.FromFile(strImgFname);
+                AutoSimButton.Image         = Image.FromFile(strImgFname.Replace('\\', System.IO.Path.DirectorySeparatorChar));
             }
             else {
                 strImgFname                 = strCurDir + @"\Pic\AutoSim_Stp.gif";
                 AutoSimButton.BackColor     = SystemColors.Control;
                 AutoSimButton.Text          = "       停　止";
-                AutoSimButton.Image         = Image.FromFile(strImgFname);
+                AutoSimButton.Image         = Image.FromFile(strImgFname.Replace('\\', System.IO.Path.DirectorySeparatorChar));
             }
             // 集中制御画面の自動模擬ボタン条件付色指定
             if (bCtrlCentDsp) {
@@ -1068,7 +1068,7 @@ namespace PltSim
         public void LogginOn_Dsp()
         {
             string strImgFname          = strCurDir + @"\Pic\LogExe.gif";
-            LoggingButton.Image         = Image.FromFile(strImgFname);
+            LoggingButton.Image         = Image.FromFile(strImgFname.Replace('\\', System.IO.Path.DirectorySeparatorChar));
         }
         /// <summary>
         /// ロギングOFF表示
@@ -1076,7 +1076,7 @@ namespace PltSim
         public void LoggingOffDsp()
         {
             string strImgFname          = strCurDir + @"\Pic\LogStop.gif";
-            LoggingButton.Image         = Image.FromFile(strImgFname);
+            LoggingButton.Image         = Image.FromFile(strImgFname.Replace('\\', System.IO.Path.DirectorySeparatorChar));
         }
 
         /// <summary>
@@ -1154,7 +1154,7 @@ namespace PltSim
                 ComiStopButton.BackColor    = Color.Orange;
                 ComiStopButton.Text         = "  通信停止";
                 strImgFname                 = strCurDir + @"\Pic\Comin_STP.gif";
-                ComiStopButton.Image        = Image.FromFile(strImgFname);
+                ComiStopButton.Image        = Image.FromFile(strImgFname.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                 RsumFileWrite();
             }
             // 通信＜解除＞
@@ -1167,7 +1167,7 @@ namespace PltSim
                 ComiStopButton.BackColor    = SystemColors.Control;
                 ComiStopButton.Text         = "  通信";
                 strImgFname                 = strCurDir + @"\Pic\Comin.gif";
-                ComiStopButton.Image        = Image.FromFile(strImgFname);
+                ComiStopButton.Image        = Image.FromFile(strImgFname.Replace('\\', System.IO.Path.DirectorySeparatorChar));
             }
         }
         /// <summary>
@@ -1772,6 +1772,13 @@ namespace PltSim
 
         private void ScheduleButton_Click(object sender, EventArgs e)
         {
+            if (bSchedDsp) {
+                return;
+            }
+            ScheduleForm SchedForm      = new ScheduleForm(this, ComFunc, ScheduleMain);
+            SchedForm.Show();
+            SchedForm.DispInit();
+            bSchedDsp                   = true;
         }
 
         /// <summary>

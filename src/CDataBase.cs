@@ -500,7 +500,7 @@ namespace PltSim
                     break;
                 }
                 strFileFullNmb = MainFormData.strCurDir + @"\Pic\" + strImageFile[i];
-                ActImageList[i] = Image.FromFile(strFileFullNmb);
+                ActImageList[i] = Image.FromFile(strFileFullNmb.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                 ((Bitmap)ActImageList[i]).MakeTransparent();
             }
         }

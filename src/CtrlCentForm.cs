@@ -2579,13 +2579,13 @@ namespace PltSim
                 RunPanel.BackColor = Color.Orange;
                 // The indicator image is loaded from the Pic folder under strCurDirCom. A missing
                 // file throws here.
-                RunPictureBox.Image = Image.FromFile(strFileName);
+                RunPictureBox.Image = Image.FromFile(strFileName.Replace('\\', System.IO.Path.DirectorySeparatorChar));
             }
             else
             {
                 strFileName = ComCent.strCurDirCom+ "\\" + "Pic" + "\\" + "AutoSim_Stp.gif";
                 RunPanel.BackColor = SystemColors.Control;
-                RunPictureBox.Image = Image.FromFile(strFileName);
+                RunPictureBox.Image = Image.FromFile(strFileName.Replace('\\', System.IO.Path.DirectorySeparatorChar));
             }
         }
        //==============================================================

@@ -114,7 +114,7 @@ namespace PltSim
                 BmpFileName = this.ComFuncLine.strCurDirCom + UP_LINE_PIC;
                 // The image path is built from strCurDirCom. A missing file throws here, before
                 // sActComd is set.
-                LinearPictureBox.Image = Bitmap.FromFile(BmpFileName);
+                LinearPictureBox.Image = Bitmap.FromFile(BmpFileName.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                 ((Bitmap)LinearPictureBox.Image).MakeTransparent();
                 //LinearPictureBoxにImageとしてセット
                 sActComd = 6;
@@ -126,7 +126,7 @@ namespace PltSim
                 X2_TextBox.Text = "10";
                 Y1_TextBox.Text = "-5";
                 BmpFileName = this.ComFuncLine.strCurDirCom + DOWN_LINE_PIC;
-                LinearPictureBox.Image = Bitmap.FromFile(BmpFileName);
+                LinearPictureBox.Image = Bitmap.FromFile(BmpFileName.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                 ((Bitmap)LinearPictureBox.Image).MakeTransparent();
                 sActComd = 7;
             }
@@ -312,7 +312,7 @@ namespace PltSim
                 Y1_TextBox.Text = this.iChkEdit_ActOpeData[5].ToString();
                 Y2_TextBox.Text = this.iChkEdit_ActOpeData[6].ToString();
                 string BmpFileName = this.ComFuncLine.strCurDirCom + UP_LINE_PIC;
-                LinearPictureBox.Image = Bitmap.FromFile(BmpFileName);
+                LinearPictureBox.Image = Bitmap.FromFile(BmpFileName.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                 ((Bitmap)LinearPictureBox.Image).MakeTransparent();
                 //LinearPictureBoxにImageとしてセット
                 sActComd = 6;
@@ -328,7 +328,7 @@ namespace PltSim
                 Y1_TextBox.Text = this.iChkEdit_ActOpeData[6].ToString();
                 Y2_TextBox.Text = this.iChkEdit_ActOpeData[5].ToString();
                 string BmpFileName = this.ComFuncLine.strCurDirCom + DOWN_LINE_PIC;
-                LinearPictureBox.Image = Bitmap.FromFile(BmpFileName);
+                LinearPictureBox.Image = Bitmap.FromFile(BmpFileName.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                 ((Bitmap)LinearPictureBox.Image).MakeTransparent();
                 //LinearPictureBoxにImageとしてセット
                 sActComd = 7;

@@ -1875,13 +1875,13 @@ namespace PltSim
                 // working directory each time the state changes.
                 strPass = ComPlt.strCurDirCom + "\\Pic\\AutoSim.gif";
                 RunPanel.BackColor = System.Drawing.Color.Orange;
-                RunPictureBox.Image = System.Drawing.Image.FromFile(strPass);
+                RunPictureBox.Image = System.Drawing.Image.FromFile(strPass.Replace('\\', System.IO.Path.DirectorySeparatorChar));
             }
             else
             {
                 strPass = ComPlt.strCurDirCom + "\\Pic\\AutoSim_Stp.gif";
                 RunPanel.BackColor = System.Drawing.SystemColors.Control;
-                RunPictureBox.Image = System.Drawing.Image.FromFile(strPass);
+                RunPictureBox.Image = System.Drawing.Image.FromFile(strPass.Replace('\\', System.IO.Path.DirectorySeparatorChar));
             }
         }
 

@@ -159,7 +159,7 @@ namespace PltSim
             // The picture is loaded from a path relative to the shared current directory, then its
             // background is made transparent.
             string upcurvepic1 = ComFuncTank.strCurDirCom + UP_CURVE_PIC1;
-            UpCurvePictureBox.Image = Image.FromFile(upcurvepic1);
+            UpCurvePictureBox.Image = Image.FromFile(upcurvepic1.Replace('\\', System.IO.Path.DirectorySeparatorChar));
             Bitmap bupbm = (Bitmap)UpCurvePictureBox.Image;
             bupbm.MakeTransparent();
         }
@@ -252,7 +252,7 @@ namespace PltSim
 
             string upcurvepic1 = ComFuncTank.strCurDirCom + UP_CURVE_PIC1;
             // The straight-line picture is shown at start because LineRadioButton starts checked.
-            UpCurvePictureBox.Image = Image.FromFile(upcurvepic1);			            //増線変化カーブ画像設定
+            UpCurvePictureBox.Image = Image.FromFile(upcurvepic1.Replace('\\', System.IO.Path.DirectorySeparatorChar));			            //増線変化カーブ画像設定
             Bitmap bupbm = (Bitmap)UpCurvePictureBox.Image;
             bupbm.MakeTransparent();
 
@@ -283,7 +283,7 @@ namespace PltSim
             DwnTimeUnitComboBox.Enabled = false;
 
             string dwncurvepic1 = ComFuncTank.strCurDirCom + DWN_CURVE_PIC1;
-            DwnCurvePictureBox.Image = Image.FromFile(dwncurvepic1);	//減線変化カーブ画像設定
+            DwnCurvePictureBox.Image = Image.FromFile(dwncurvepic1.Replace('\\', System.IO.Path.DirectorySeparatorChar));	//減線変化カーブ画像設定
             Bitmap bdwnbm = (Bitmap)DwnCurvePictureBox.Image;
             bdwnbm.MakeTransparent();
 
@@ -854,11 +854,11 @@ namespace PltSim
             string oushinpath;		        //変化カーブ説明画像１
             if (LineRadioButton.Checked == true) {	//増減ｶｰﾌﾞ直線近似								
                 oushinpath = ComFuncTank.strCurDirCom + UP_CURVE_PIC1;
-                UpCurvePictureBox.Image = Image.FromFile(oushinpath);
+                UpCurvePictureBox.Image = Image.FromFile(oushinpath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                 Bitmap upbm = (Bitmap)UpCurvePictureBox.Image;
                 upbm.MakeTransparent();
                 oushinpath = ComFuncTank.strCurDirCom + DWN_CURVE_PIC1;
-                DwnCurvePictureBox.Image = Image.FromFile(oushinpath);
+                DwnCurvePictureBox.Image = Image.FromFile(oushinpath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                 Bitmap dwnbm = (Bitmap)DwnCurvePictureBox.Image;
                 dwnbm.MakeTransparent();
                 UpXTextBox2.Visible = false;			//増線変化カーブ設定ﾃｷｽﾄ2非表示
@@ -868,11 +868,11 @@ namespace PltSim
             }
             else {							                            //増減ｶｰﾌﾞ折れ線近似時
                 oushinpath = ComFuncTank.strCurDirCom + UP_CURVE_PIC2;
-                UpCurvePictureBox.Image = Image.FromFile(oushinpath);
+                UpCurvePictureBox.Image = Image.FromFile(oushinpath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                 Bitmap upbm = (Bitmap)UpCurvePictureBox.Image;
                 upbm.MakeTransparent();
                 oushinpath = ComFuncTank.strCurDirCom + DWN_CURVE_PIC2;
-                DwnCurvePictureBox.Image = Image.FromFile(oushinpath);
+                DwnCurvePictureBox.Image = Image.FromFile(oushinpath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                 Bitmap dwnbm = (Bitmap)DwnCurvePictureBox.Image;
                 dwnbm.MakeTransparent();
 

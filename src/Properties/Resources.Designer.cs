@@ -49,6 +49,13 @@ namespace PltSim.Properties {
             }
         }
         
+        internal static System.Drawing.Bitmap AlsaliaImage {
+            get {
+                object obj = ResourceManager.GetObject("AlsaliaImage", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
         internal static System.Drawing.Bitmap Auto_Mnt {
             get {
                 object obj = ResourceManager.GetObject("Auto_Mnt", resourceCulture);

@@ -8,6 +8,13 @@ namespace PltSim
 {
     public partial class CComFunc
     {
+        // PLCメーカー（EnvSet.iPlcMaker、PLC_INFO と同じ）
+        public enum PLC_TYPE
+        {
+            EN_PLC_OMRON        = (int)PLC_INFO.OMRON,
+            EN_PLC_MITUBISHI    = (int)PLC_INFO.MITSUBISHI
+        }
+
         /********************************************************************/
         // デバイス文字列からデバイス種別・アドレス・ビットインデックスを取り出す
         /********************************************************************/

@@ -105,6 +105,8 @@ namespace PltSim
         /// マクロアクションの定義
         /// </summary>
         public static ACT_DATA_SIM[] MacroDefData;
+        //マクロの定義数
+        public const int ACTPLTDEF_QTY = (int)MAX_VAL.MACRO_QTY;
         //マクロの内装置の定義
         public static bool[] blMacroDevDef;
         //マクロの利用回数カウンタ

@@ -1,0 +1,62 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace PltSim.Tests
+{
+    public class Tank_CtrlFormTests
+    {
+        // Presses a reference button of the tank form and double-clicks the first row of the
+        // palette it opens.
+        static void Pick(Tank_CtrlForm tank, string button)
+        {
+            TestPlant.Call(tank, button, null, EventArgs.Empty);
+            CtrlCentPaletteForm palette = TestPlant.Get<CtrlCentPaletteForm>(tank, "CcPaletTank");
+            TestPlant.Call(palette, "CcIoListDataGridViewEx_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0));
+        }
+
+        [Fact]
+        public void UpRampSetOnTheFormRaisesItsOutputInTheSimulation()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "Tank" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            MainForm main = TestPlant.Make();
+            CComFunc com = TestPlant.Get<CComFunc>(main, "ComFunc");
+            CAutoSim sim = TestPlant.Get<CAutoSim>(main, "AutoSim");
+            com.strProjDirCom = dir;
+            try {
+                // 増加, 直線: input Y0.3, output D100, 0 → 100 in 10 s.
+                Tank_CtrlForm tank = new Tank_CtrlForm(null, null, null, com, null, sim);
+                tank.Show();
+                tank.Tank_DspInit();
+                tank.Controls.Find("TankCtrlTextBox", true)[0].Text = "タンク1";
+                Pick(tank, "RefButton1_Click");
+                Pick(tank, "RefButton4_Click");
+                tank.Controls.Find("UpXTextBox3", true)[0].Text = "10";
+                tank.Controls.Find("UpYTextBox3", true)[0].Text = "100";
+                TestPlant.Call(tank, "SetButton1_Click", null, EventArgs.Empty);
+                Assert.True(sim.bTankDataRead);
+
+                CTankEmt run = TestPlant.Get<CTankEmt>(sim, "TankEmtSim");
+                run.TankDataReadProc();
+                ACT_DATA_EMT blk = new ACT_DATA_EMT { iUseMacroNmb = 1, iMacroLinkDev = 1 };
+                DateTime t = DateTime.Now;
+                sim.dtNowTime = t;
+                run.TankCtrlBlckExe(blk);
+                sim.usPlcMemorySim[1, 0] |= 0x0008;          // Y0.3 on starts the ramp
+                sim.dtNowTime = t.AddSeconds(1);
+                run.TankCtrlBlckExe(blk);
+                Assert.Equal(0, sim.usPlcMemorySim[3, 0]);
+                sim.dtNowTime = t.AddSeconds(3);
+                run.TankCtrlBlckExe(blk);
+
+                Assert.Equal(20, sim.usPlcMemorySim[3, 0]);  // 2 s at 10/s
+            }
+            finally {
+                main.Dispose();
+                Directory.Delete(dir, true);
+            }
+        }
+    }
+}

@@ -1,0 +1,56 @@
+using System.Reflection;
+
+namespace PltSim.Tests
+{
+    // The program as it starts (MainForm joins CComFunc, CDataBase, CPlcImg and CAutoSim), with a
+    // small Mitsubishi plant: X0-X1, Y0-Y1 and D100-D101 in the image; in group 1 the level switch
+    // X0.1, the pump Y0.3 and the level D100.
+    static class TestPlant
+    {
+        public static T Get<T>(object o, string field)
+        {
+            return (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        public static object Call(object o, string method, params object[] args)
+        {
+            return o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+        }
+
+        // A static field of the (internal) CDataBase, or the result of calling its static method.
+        static object Db(string name)
+        {
+            System.Type db = typeof(MainForm).Assembly.GetType("PltSim.CDataBase");
+            FieldInfo f = db.GetField(name);
+            return f != null ? f.GetValue(null) : db.GetMethod(name).Invoke(null, null);
+        }
+
+        public static MainForm Make()
+        {
+            // The program finds Pic/ and Data/ in the current folder: the checkout's root.
+            System.IO.Directory.SetCurrentDirectory(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "../../../../.."));
+            MainForm main = new MainForm();
+            CComFunc.EnvSet.iPlcMaker = 2;
+            CComFunc.EnvSet.iInDevTop[0, 0] = 0;   CComFunc.EnvSet.iInDevEnd[0, 0] = 1;
+            CComFunc.EnvSet.iOutDevTop[1, 0] = 0;  CComFunc.EnvSet.iOutDevEnd[1, 0] = 1;
+            CComFunc.EnvSet.iInDevTop[3, 0] = 100; CComFunc.EnvSet.iInDevEnd[3, 0] = 101;
+            CPlcImg plc = Get<CPlcImg>(main, "PlcImg");
+            plc.DevTopEndSet();
+            plc.PlcImgMemorySet();
+            Get<CAutoSim>(main, "AutoSim").PlcImgMemorySet();
+
+            ((string[])Db("strPlantGrpName"))[0] = "タンク";
+            ((int[])Db("iDgtInDevQty"))[0] = 1;
+            Db("DgtInDefAreaSet");
+            ((DIGITAL_ITM[,])Db("DgtIn_Def"))[0, 0] = new DIGITAL_ITM { sDevKnd = 1, strDgDevNmb = "X001", strDigitalName = "液面スイッチ", sGrpNmb = 1, iImgNmb = 18, iDevNmb = 0, iDevBit = 1 };
+            ((int[])Db("iDgtOutDevQty"))[1] = 1;
+            Db("DgtOutDefAreaSet");
+            ((DIGITAL_ITM[,])Db("DgtOut_Def"))[1, 0] = new DIGITAL_ITM { sDevKnd = 2, strDgDevNmb = "Y003", strDigitalName = "給水ポンプ", sGrpNmb = 1, iImgNmb = 42, iDevNmb = 0, iDevBit = 3 };
+            ((int[])Db("iAngInDevQty"))[3] = 1;
+            Db("AngInDefAreaSet");
+            ((ANALOG_ITM[,])Db("AngIn_Def"))[3, 0] = new ANALOG_ITM { sDevKnd = 4, strAngDevNmb = "D100", strAnalogName = "液位", sGrpNmb = 1, iImgNmb = 54, iDevNmb = 100, iDevBit = 99, dConstA = 1, sAnalogType = 4, strUnit = "cm" };
+            Db("GroupPart");
+            return main;
+        }
+    }
+}

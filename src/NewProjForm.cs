@@ -166,6 +166,7 @@ namespace PltSim
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(NewProjForm));
             this.MakeButton = new System.Windows.Forms.Button();
             this.MakeCancelButton = new System.Windows.Forms.Button();
             this.RefButton = new System.Windows.Forms.Button();
@@ -260,6 +261,7 @@ namespace PltSim
             this.Controls.Add(this.MakeCancelButton);
             this.Controls.Add(this.MakeButton);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "NewProjForm";

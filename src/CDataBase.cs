@@ -1558,16 +1558,22 @@ namespace PltSim
         }
 
         /// <summary>
-        /// 制御ブロックメニュー登録：今回は以下１種類だけを準備する
+        /// 制御ブロックメニュー登録：メニューに出すのは今回タンク制御の１種類だけ、
+        /// シフトレジスタは一覧の基本型名用（種別－１で引く）
         /// </summary>
         private void CtrlBlckMenu()
         {
-            CtrlBlkMenu = new BLK_MENU[1];
+            CtrlBlkMenu = new BLK_MENU[2];
             //タンク制御
             CtrlBlkMenu[0].strBaseName = "増減、上昇下降";
             CtrlBlkMenu[0].strExplant = @"時間の経過とともに、入力に応じて増減や上昇下降などするもの";
             CtrlBlkMenu[0].strExample = @"温度、タンクの液量、移動物の位置などの模擬に利用";
             CtrlBlkMenu[0].iImgNmb = 102;
+            //シフトレジスタ制御
+            CtrlBlkMenu[1].strBaseName = "シフトレジスタ";
+            CtrlBlkMenu[1].strExplant = @"投入された品物を、時間とともに位置から位置へ送り、排出するもの";
+            CtrlBlkMenu[1].strExample = @"コンベア上の品物の搬送、仕分け排出などの模擬に利用";
+            CtrlBlkMenu[1].iImgNmb = 104;
         }
 
     }

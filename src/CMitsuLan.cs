@@ -187,6 +187,7 @@ namespace PltSim
                 //通信停止中
                 if (MainFormMitsuLan.bComiStop)
                 {
+                    MainFormMitsuLan.bSocketUse = false;
                     return;
                 }
                 if (ComiMitsuLan.ReadComiReq(out iProcCmd, out iProcOpe, ref WrtDev))

@@ -189,6 +189,7 @@ namespace PltSim
             {
                 if (MainFormOmrLan.bComiStop)
                 {
+                    MainFormOmrLan.bSocketUse = false;
                     return;
                 }
 

@@ -1483,7 +1483,7 @@ namespace PltSim
                     iReadVal            = 0;
                 }
                 else {
-                    iReadVal            = SerialPort1.Read(cRecvData, iReadCnt, Comnica.iRecvBuffLen - iReadCnt);
+                    iReadVal            = SerialPort1.Read(cRecvData, iReadCnt, Math.Min(SerialPort1.BytesToRead, Comnica.iRecvBuffLen - iReadCnt));
                     iReadCnt            = iReadCnt + iReadVal;
                     if (iReadCnt < 2) {
                         System.Threading.Thread.Sleep(20);

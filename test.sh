@@ -4,9 +4,10 @@ set -u
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
 dotnet build tests/PltSim.Tests/PltSim.Tests.csproj -nologo -v q || exit 1
+gcc -shared -fPIC -o bin/ptyioctl.so stubs/ptyioctl.c -ldl || exit 1     # lets Mono open the stand-in PLC's pty
 runner=~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe
 xml=$(mktemp)
-xvfb-run -a mono "$runner" tests/PltSim.Tests/bin/Debug/net48/PltSim.Tests.dll -parallel none -xml "$xml"
+xvfb-run -a env LD_PRELOAD="$PWD/bin/ptyioctl.so" mono "$runner" tests/PltSim.Tests/bin/Debug/net48/PltSim.Tests.dll -parallel none -xml "$xml"
 rc=$?
 total=$(grep -o 'total="[0-9]*"' "$xml" | head -1 | grep -o '[0-9]*')
 failed=$(grep -o 'failed="[0-9]*"' "$xml" | head -1 | grep -o '[0-9]*')

@@ -56,6 +56,21 @@ namespace PltSim.Tests
             }
         }
 
+        [Theory]
+        [InlineData("--mc", 2, 0, 0, 4, "D")]
+        [InlineData("--fins", 1, 0, 0, 2, "DM")]
+        public void ALanLinkResumesAfterComiStop(string link, int maker, int type, int comiType, int kind, string area)
+        {
+            using (Plc plc = new Plc(link, maker, type, comiType, kind)) {
+                plc.Ctl("SET " + area + " 100 1234");
+                plc.Main.bComiStop = true;          // 通信停止
+                plc.Com.ComnicaExe();
+                plc.Main.bComiStop = false;         // 通信
+                plc.Com.ComiCmdRegs(1, 0, null);
+                Assert.True(plc.Pump(10, () => plc.Image(100) == 0x1234));
+            }
+        }
+
         // A MainForm whose EnvSet points at a running stand-in, reading D/DM 100..101.
         class Plc : IDisposable
         {

@@ -11,14 +11,13 @@ this machine lacks). It keeps each device area in memory: reads answer from it, 
   --time SEC       exit by itself after SEC seconds (default 600)
 Areas: X Y M B (bit points; a word is 16 points from addr), D W, CIO DM WR (words). Binds 127.0.0.1 only.
 Serial: point PltSim at COM1 by running it in PATH's folder (e.g. --fx ./COM1) with
-LD_PRELOAD=stubs/ptyioctl.so so Mono can open the pty.
+LD_PRELOAD=bin/ptyioctl.so (built from stubs/ptyioctl.c) so Mono can open the pty.
 """
-import argparse, os, socket, socketserver, sys, threading, time, tty
+import argparse, os, socketserver, threading, time, tty
 
-BITS = {'X': 0x9C, 'Y': 0x9D, 'M': 0x90, 'B': 0xA0}
-WORDS = {'D': 0xA8, 'W': 0xB4, 'CIO': 0xB0, 'DM': 0x82, 'WR': 0xB1}
-mem = {a: [0] * 65536 for a in list(BITS) + list(WORDS)}
-MC_CODE = {c: a for a, c in list(BITS.items()) + list(WORDS.items()) if a in 'XYMBDW'}
+BITS = ('X', 'Y', 'M', 'B')
+mem = {a: [0] * 65536 for a in BITS + ('D', 'W', 'CIO', 'DM', 'WR')}
+MC_CODE = {0x9C: 'X', 0x9D: 'Y', 0x90: 'M', 0xA0: 'B', 0xA8: 'D', 0xB4: 'W'}
 FINS_AREA = {0xB0: 'CIO', 0x82: 'DM', 0xB1: 'WR'}
 FINS_BIT = {0x30: 'CIO', 0x31: 'WR'}
 bad = False
@@ -202,7 +201,10 @@ def serial(master, frame, tail):
 			s, buf = buf.split(tail, 1)
 			log('sio <', (s + tail).encode())
 			with lock:
-				r = frame(s + tail)
+				try:
+					r = frame(s + tail)
+				except (ValueError, IndexError):
+					r = None                     # a garbled frame: no answer, as on a noisy line
 			if r:
 				log('sio >', r.encode())
 				os.write(master, r.encode())     # one piece: the client stops reading at a 20 ms gap

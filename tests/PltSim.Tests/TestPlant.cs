@@ -27,8 +27,6 @@ namespace PltSim.Tests
 
         public static MainForm Make()
         {
-            // The program finds Pic/ and Data/ in the current folder: the checkout's root.
-            System.IO.Directory.SetCurrentDirectory(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "../../../../.."));
             MainForm main = new MainForm();
             CComFunc.EnvSet.iPlcMaker = 2;
             CComFunc.EnvSet.iInDevTop[0, 0] = 0;   CComFunc.EnvSet.iInDevEnd[0, 0] = 1;

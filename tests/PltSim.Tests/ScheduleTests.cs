@@ -1,0 +1,38 @@
+using System;
+using Xunit;
+
+namespace PltSim.Tests
+{
+    public class ScheduleTests
+    {
+        [Fact]
+        public void SavedStepRunsAtItsTimeAndWritesItsValues()
+        {
+            MainForm main = TestPlant.Make();
+            CComFunc comfunc = TestPlant.Get<CComFunc>(main, "ComFunc");
+            CSchedulePrc sched = TestPlant.Get<CSchedulePrc>(main, "ScheduleMain");
+            CAutoSim sim = TestPlant.Get<CAutoSim>(main, "AutoSim");
+            comfunc.strProjDirCom = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+
+            // The schedule button opens the form, which the run marks.
+            TestPlant.Call(main, "ScheduleButton_Click", null, EventArgs.Empty);
+            Assert.True(main.bSchedDsp);
+
+            // Step 0 at this minute sets D100 = 1234; saved, then read back as at project open.
+            DateTime now = DateTime.Now;
+            sched.ScheduleData[0].usHour = (ushort)now.Hour;
+            sched.ScheduleData[0].usMinit = (ushort)now.Minute;
+            sched.ScheduleData[0].usSh_SetData[0] = 1234;
+            sched.iSch_D_Memory[0] = 100;
+            sched.ScheduleData_FileWrite();
+            sched.ScheduleData_FileRead();
+            sched.bSchdlRun = true;
+            for (int i = 0; i < 50; i++)
+            {
+                sched.ScheduleActMain();
+            }
+            Assert.Equal(1234, sim.usPlcMemManSim[3, 0]);
+            main.Dispose();
+        }
+    }
+}

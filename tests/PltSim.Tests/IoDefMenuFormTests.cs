@@ -1,0 +1,132 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace PltSim.Tests
+{
+	public class IoDefMenuFormTests
+	{
+		const BindingFlags ANY = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+		static object Field(object o, string name) { return o.GetType().GetField(name, ANY).GetValue(o); }
+
+		static void Invoke(object o, string name, params object[] args) { o.GetType().GetMethod(name, ANY).Invoke(o, args); }
+
+		// A new project folder with an environment and a group name (written by the program's own writers), opened as
+		// on reading a project; returns its 入出力編集 menu.
+		static IoDefMenuForm OpenMenu(out MainForm main)
+		{
+			string strDir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+			main = new MainForm();
+			main.strProjDir = strDir;
+			CComFunc comfunc = (CComFunc)Field(main, "ComFunc");
+			comfunc.strProjDirCom = strDir;
+			comfunc.ClearEnvBuff();
+			comfunc.EnvSetFileWrite2();
+			GroupNameForm grp = new GroupNameForm(null, main, comfunc);
+			((TextBox)Field(grp, "GroupTextBox1")).Text = "Line1";
+			Invoke(grp, "GroupNameFileWrite");
+			Invoke(main, "ProjBuildFileRead");
+			IoDefMenuForm menu = new IoDefMenuForm(null, comfunc, main);
+			menu.Show();
+			return menu;
+		}
+
+		// Clicks a menu button and returns the editor it opened.
+		static Form Click(IoDefMenuForm menu, string strButton)
+		{
+			((Button)Field(menu, strButton)).PerformClick();
+			return (Form)Field(menu, "IoDefEdit");
+		}
+
+		// Saves rows in the editor behind strButton, closes it, reads the project again as on opening it and
+		// reopens the editor from the menu.
+		static T SaveAndReopen<T>(string strButton, Action<T> save) where T : Form
+		{
+			MainForm main;
+			IoDefMenuForm menu = OpenMenu(out main);
+			T edit = (T)Click(menu, strButton);
+			Assert.False(((Button)Field(menu, "BitInButton")).Enabled);
+			save(edit);
+			edit.Close();
+			Invoke(main, "ProjBuildFileRead");
+			return (T)Click(menu, strButton);
+		}
+
+		static void Bits(DIGTAL_DSPBUF[] buf, int iQty, string strAdr)
+		{
+			for (int i = 0; i < iQty; i++)
+			{
+				buf[i].sDevKnd = 1; buf[i].strDgDevNmb = strAdr + i.ToString("00");
+				buf[i].strDigitalName = "Sig" + i; buf[i].sGrpNmb = 1; buf[i].strProperty = "PB"; buf[i].sDigitalType = 1;
+			}
+		}
+
+		static void Words(ANALOG_DSPBUF[] buf, int iQty, string strAdr)
+		{
+			for (int i = 0; i < iQty; i++)
+			{
+				buf[i].sDevKnd = 1; buf[i].strAngDevNmb = strAdr + i;
+				buf[i].strAnalogName = "Val" + i; buf[i].sGrpNmb = 1; buf[i].strProperty = "BIN"; buf[i].sAnalogType = 4;
+			}
+		}
+
+		[Fact]
+		public void BitInRowsAreReadBack()
+		{
+			BitIn_DefForm edit = SaveAndReopen<BitIn_DefForm>("BitInButton", f => { Bits(f.DigitalInputBuf, 3, "10."); Assert.True(f.BitInDefSaveExe()); });
+			Assert.Equal("10.02", edit.DigitalInputBuf[2].strDgDevNmb);
+			Assert.Equal("Sig2", edit.DigitalInputBuf[2].strDigitalName);
+		}
+
+		[Fact]
+		public void BitOutRowsAreReadBack()
+		{
+			BitOutDefForm edit = SaveAndReopen<BitOutDefForm>("BitOutButton", f => { Bits(f.DigitalOutputBuf, 3, "100."); Assert.True(f.BitOutDefSaveExe()); });
+			Assert.Equal("100.02", edit.DigitalOutputBuf[2].strDgDevNmb);
+			Assert.Equal("Sig2", edit.DigitalOutputBuf[2].strDigitalName);
+		}
+
+		[Fact]
+		public void DataInRowsAreReadBack()
+		{
+			DataIn_DefForm edit = SaveAndReopen<DataIn_DefForm>("DataInButton", f => { Words(f.AnalogInputBuf, 3, "20"); Assert.True(f.DataInDefSaveExe()); });
+			Assert.Equal("202", edit.AnalogInputBuf[2].strAngDevNmb);
+			Assert.Equal("Val2", edit.AnalogInputBuf[2].strAnalogName);
+		}
+
+		[Fact]
+		public void DataOutRowsAreReadBack()
+		{
+			DataOutDefForm edit = SaveAndReopen<DataOutDefForm>("DataOutButton", f => { Words(f.AnalogOutputBuf, 3, "30"); Assert.True(f.DataOutDefSaveExe()); });
+			Assert.Equal("302", edit.AnalogOutputBuf[2].strAngDevNmb);
+			Assert.Equal("Val2", edit.AnalogOutputBuf[2].strAnalogName);
+		}
+
+		[Theory]
+		[InlineData("InnRlyButton")]
+		[InlineData("InnMemoButton")]
+		public void InnerRowsAreReadBack(string strButton)
+		{
+			InnMemoryForm edit = SaveAndReopen<InnMemoryForm>(strButton, f =>
+			{
+				((INNER_DEV_ITM[])Field(f, "InnerDevDspBuff"))[3].strInnDevName = "Pump";
+				// 設定 saves and closes with a message box, which Mono shows as a modal form of its own: answer it.
+				Timer timer = new Timer { Interval = 200 };
+				timer.Tick += (s, e) => { foreach (Form m in Application.OpenForms) { if (m.Modal) { timer.Stop(); m.Close(); break; } } };
+				timer.Start();
+				Invoke(f, "InnMemSetButton_Click", null, EventArgs.Empty);
+			});
+			Assert.Equal("Pump", ((INNER_DEV_ITM[])Field(edit, "InnerDevDspBuff"))[3].strInnDevName);
+		}
+
+		[Fact]
+		public void TrialRefusesTheFiftyFirstRow()
+		{
+			BitIn_DefForm edit = SaveAndReopen<BitIn_DefForm>("BitInButton", f => { Bits(f.DigitalInputBuf, 51, "1"); Assert.False(f.BitInDefSaveExe()); });
+			Assert.Null(edit.DigitalInputBuf[0].strDgDevNmb);
+		}
+	}
+}

@@ -954,6 +954,7 @@ namespace PltSim
             }
             else {
                 DataBaseMain.FileReadAreaAllClear();
+                ComFunc.InnerDefFileRead();         // 内部リレー・メモリのアドレス(IR00～、IM00～)
                 ComFunc.ClearEnvBuff();
             }
             bGroupDspReq        = true;         // Group名Dsp要求Flg

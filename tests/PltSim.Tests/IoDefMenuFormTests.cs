@@ -14,21 +14,24 @@ namespace PltSim.Tests
 
 		static void Invoke(object o, string name, params object[] args) { o.GetType().GetMethod(name, ANY).Invoke(o, args); }
 
-		// A new project folder with an environment and a group name (written by the program's own writers), opened as
-		// on reading a project; returns its 入出力編集 menu.
+		// A new project (as 新規プロジェクト作成 makes it) with an environment and a group name written by the
+		// program's own writers; returns its 入出力編集 menu.
 		static IoDefMenuForm OpenMenu(out MainForm main)
 		{
-			string strDir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+			PROJ_INFO proj;
+			proj.strProjName = "IoDef";
+			proj.strProjFoldPath = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
 			main = new MainForm();
-			main.strProjDir = strDir;
 			CComFunc comfunc = (CComFunc)Field(main, "ComFunc");
-			comfunc.strProjDirCom = strDir;
-			comfunc.ClearEnvBuff();
+			string strAdmin = comfunc.strDataFldPath + @"\Data\ProjAdmin.csv";
+			byte[] byAdmin = File.ReadAllBytes(strAdmin);
+			main.NewProjRrgs(proj, 'N');
+			File.WriteAllBytes(strAdmin, byAdmin);		// the machine's project list stays as it was
 			comfunc.EnvSetFileWrite2();
 			GroupNameForm grp = new GroupNameForm(null, main, comfunc);
 			((TextBox)Field(grp, "GroupTextBox1")).Text = "Line1";
 			Invoke(grp, "GroupNameFileWrite");
-			Invoke(main, "ProjBuildFileRead");
+			comfunc.GrpNameFileRead();
 			IoDefMenuForm menu = new IoDefMenuForm(null, comfunc, main);
 			menu.Show();
 			return menu;

@@ -1,82 +1,80 @@
 using System;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
 namespace PltSim.Tests
 {
-	public class LoggingTests
-	{
-		const BindingFlags ANY = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+    public class LoggingTests
+    {
+        // One run as the main window's ロギング button and timer drive it, with X0.1 on and D100 = 1234.
+        static string[] LogRun(MainForm main, string strLogFile)
+        {
+            CLogging logging = TestPlant.Get<CLogging>(main, "LoggingMain");
+            CAutoSim autosim = TestPlant.Get<CAutoSim>(main, "AutoSim");
+            autosim.usPlcMemorySimLog[0, 0] = 0x0002;
+            autosim.usPlcMemorySimLog[3, 0] = 1234;
+            logging.LoggingOnOff();
+            logging.LoggingMain();
+            logging.LoggingOnOff();
+            logging.LoggingMain();
+            return File.ReadAllLines(strLogFile);
+        }
 
-		static object Field(object o, string name) { return o.GetType().GetField(name, ANY).GetValue(o); }
+        static string TempDir()
+        {
+            return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+        }
 
-		// One logging run of CLogging as the main window's ロギング button and timer drive it; returns the log file's lines.
-		static string[] LogRun(MainForm main, ushort usVal)
-		{
-			CLogging logging = (CLogging)Field(main, "LoggingMain");
-			((CAutoSim)Field(main, "AutoSim")).usInMemorySim[1, 3] = usVal;
-			logging.LoggingOnOff();
-			logging.LoggingMain();
-			logging.LoggingOnOff();
-			logging.LoggingMain();
-			return File.ReadAllLines(Path.Combine(CDataBase.LoggingDef.strSaveFolder, CDataBase.LoggingDef.strLogFileName));
-		}
+        [Fact]
+        public void SavedSettingIsWhatCLoggingSamples()
+        {
+            MainForm main = TestPlant.Make();
+            CComFunc comfunc = TestPlant.Get<CComFunc>(main, "ComFunc");
+            comfunc.strProjDirCom = TempDir();
+            LogSetForm logset = new LogSetForm(null, comfunc, main);
+            logset.Show();
+            // Items X0.1 and D100 picked in the palette, as 項目追加 opens it.
+            TestPlant.Call(logset, "ItmAddButton_Click", null, EventArgs.Empty);
+            CtrlCentPaletteForm palette = TestPlant.Get<CtrlCentPaletteForm>(logset, "CcPaletLog");
+            TestPlant.Call(palette, "CcIoListDataGridViewEx_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0));
+            TestPlant.Call(palette, "DataInButton_Click", null, EventArgs.Empty);
+            TestPlant.Call(palette, "CcIoListDataGridViewEx_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0));
+            TestPlant.Get<NumericUpDown>(logset, "PitchNumericUpDown").Value = 1;
+            TestPlant.Get<TextBox>(logset, "FolderTextBox").Text = comfunc.strProjDirCom;
+            TestPlant.Get<TextBox>(logset, "FileNameTextBox").Text = "log.csv";
+            Assert.True((bool)TestPlant.Call(logset, "LogSetSave"));
+            logset.Close();
+            Assert.Equal("1,0,1", File.ReadAllLines(Path.Combine(comfunc.strProjDirCom, "LoggingSet.csv"))[0]);
 
-		static MainForm NewMain(string strDir)
-		{
-			MainForm main = new MainForm();
-			((CComFunc)Field(main, "ComFunc")).strProjDirCom = strDir;
-			return main;
-		}
+            string[] strLines = LogRun(main, Path.Combine(comfunc.strProjDirCom, "log.csv"));
+            Assert.Equal(new[] { "1,0,1", "4,100,99", "0,0,0" }, new[] { strLines[1], strLines[2], strLines[3] });
+            Assert.Equal("1", strLines[201]);
+            Assert.StartsWith("1,1234,0,", strLines[203].Substring(strLines[203].IndexOf(',') + 1));
+            main.Dispose();
+        }
 
-		[Fact]
-		public void SavedSettingIsWhatCLoggingSamples()
-		{
-			string strDir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
-			MainForm main = NewMain(strDir);
-			LogSetForm logset = new LogSetForm(null, (CComFunc)Field(main, "ComFunc"), main);
-			logset.Show();
-			DIGTAL_DSPBUF item = new DIGTAL_DSPBUF();
-			item.sDevKnd = 9; item.iDevNmb = 3; item.iDevBit = 99; item.strDgDevNmb = "IM03";
-			logset.LogItmSet(item);
-			((NumericUpDown)Field(logset, "PitchNumericUpDown")).Value = 1;
-			((TextBox)Field(logset, "FolderTextBox")).Text = strDir;
-			((TextBox)Field(logset, "FileNameTextBox")).Text = "log.csv";
-			Assert.True((bool)typeof(LogSetForm).GetMethod("LogSetSave", ANY).Invoke(logset, null));
-			logset.Close();
+        [Fact]
+        public void LogDspFormShowsALogCLoggingWrote()
+        {
+            MainForm main = TestPlant.Make();
+            CComFunc comfunc = TestPlant.Get<CComFunc>(main, "ComFunc");
+            comfunc.strProjDirCom = TempDir();
+            LOGGING_DEF LogDef = new LOGGING_DEF { LogDev = new CTRLBLK_INOUT_DEV[200], iLogPitch = 1, strSaveFolder = comfunc.strProjDirCom, strLogFileName = "dsp.csv" };
+            LogDef.LogDev[0] = new CTRLBLK_INOUT_DEV { sDevKind = 1, iDevNmb = 0, iDevBit = 1 };
+            LogDef.LogDev[1] = new CTRLBLK_INOUT_DEV { sDevKind = 4, iDevNmb = 100, iDevBit = 99 };
+            comfunc.LoggingSetFileSave(LogDef);
+            comfunc.LoggingSetFileRead();
+            LogRun(main, Path.Combine(comfunc.strProjDirCom, "dsp.csv"));
 
-			// As on opening the project: the setting comes from LoggingSet.csv.
-			CDataBase.LoggingDef.iLogPitch = 0;
-			((CComFunc)Field(main, "ComFunc")).LoggingSetFileRead();
-			string[] strLines = LogRun(main, 1234);
-			Assert.Equal("9,3,99", strLines[1]);
-			Assert.Equal("1", strLines[201]);
-			Assert.StartsWith("1234,0,", strLines[203].Substring(strLines[203].IndexOf(',') + 1));
-		}
-
-		[Fact]
-		public void LogDspFormShowsLogWrittenByCLogging()
-		{
-			string strDir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
-			MainForm main = NewMain(strDir);
-			Array.Clear(CDataBase.LoggingDef.LogDev, 0, 200);
-			CDataBase.LoggingDef.LogDev[0].sDevKind = 9;
-			CDataBase.LoggingDef.LogDev[0].iDevNmb = 3;
-			CDataBase.LoggingDef.LogDev[0].iDevBit = 99;
-			CDataBase.LoggingDef.iLogPitch = 1;
-			CDataBase.LoggingDef.bLoggingCtrl = false;
-			CDataBase.LoggingDef.strSaveFolder = strDir;
-			CDataBase.LoggingDef.strLogFileName = "dsp.csv";
-			LogRun(main, 1234);
-
-			LogDspForm logdsp = new LogDspForm((CComFunc)Field(main, "ComFunc"));
-			logdsp.Show();
-			Assert.True(logdsp.LoggingDspInit(Path.Combine(strDir, "dsp.csv")));
-			DataGridView grid = (DataGridView)Field(logdsp, "LogDspDataGridViewExR");
-			Assert.Equal("1234", grid[0, 0].Value);
-			logdsp.Close();
-		}
-	}
+            LogDspForm logdsp = new LogDspForm(comfunc);
+            logdsp.Show();
+            Assert.True(logdsp.LoggingDspInit(Path.Combine(comfunc.strProjDirCom, "dsp.csv")));
+            DataGridView values = TestPlant.Get<DataGridView>(logdsp, "LogDspDataGridViewExR");
+            Assert.Equal("ON", values[0, 0].Value);
+            Assert.Equal("1234", values[0, 1].Value);
+            logdsp.Close();
+            main.Dispose();
+        }
+    }
 }

@@ -25,7 +25,7 @@ namespace PltSim
         private Button SaveButton;
         private DataGridViewEx LogItmGridViewEx;
         private Label PitchLabel;
-        private NumericUpDown PitchNumericUpDown;
+        private TextBox PitchTextBox;
         private CheckBox TrgCtrlCheckBox;
         private GroupBox StartGroupBox;
         private CheckBox StUseCheckBox;
@@ -101,7 +101,7 @@ namespace PltSim
 
             // 設定値表示
             LogItmGridSet();
-            PitchNumericUpDown.Value = LogSetEdit.iLogPitch;
+            PitchTextBox.Text = LogSetEdit.iLogPitch.ToString();
             TrgCtrlCheckBox.Checked = LogSetEdit.bLoggingCtrl;
             StUseCheckBox.Checked = LogSetEdit.bStartUse;
             StOnOffComboBox.SelectedIndex = LogSetEdit.bOnStart ? 0 : 1;
@@ -260,11 +260,13 @@ namespace PltSim
         // 入力内容を検査して保存し、保存した設定を読み直してロギングに使わせる
         private bool LogSetSave()
         {
+            int iPitch;
             double dStVal, dStpVal;
 
-            if (!double.TryParse(StValTextBox.Text, out dStVal) || !double.TryParse(StpValTextBox.Text, out dStpVal))
+            if (!int.TryParse(PitchTextBox.Text, out iPitch) || !double.TryParse(StValTextBox.Text, out dStVal)
+                                                             || !double.TryParse(StpValTextBox.Text, out dStpVal))
             {
-                MessageBox.Show("開始値・停止値には数値を入力してください。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("保存ピッチ・開始値・停止値には数値を入力してください。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
             if ((FolderTextBox.Text == "") || (FileNameTextBox.Text == ""))
@@ -284,7 +286,7 @@ namespace PltSim
                 MessageBox.Show("開始・停止条件のデバイスを設定してください。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
-            LogSetEdit.iLogPitch = (int)PitchNumericUpDown.Value;
+            LogSetEdit.iLogPitch = iPitch;
             LogSetEdit.bLoggingCtrl = TrgCtrlCheckBox.Checked;
             LogSetEdit.bStartUse = StUseCheckBox.Checked;
             LogSetEdit.bOnStart = (StOnOffComboBox.SelectedIndex == 0);
@@ -387,7 +389,7 @@ namespace PltSim
             this.SaveButton = new System.Windows.Forms.Button();
             this.LogItmGridViewEx = new DataGridViewEx();
             this.PitchLabel = new System.Windows.Forms.Label();
-            this.PitchNumericUpDown = new System.Windows.Forms.NumericUpDown();
+            this.PitchTextBox = new System.Windows.Forms.TextBox();
             this.TrgCtrlCheckBox = new System.Windows.Forms.CheckBox();
             this.StartGroupBox = new System.Windows.Forms.GroupBox();
             this.StUseCheckBox = new System.Windows.Forms.CheckBox();
@@ -412,7 +414,6 @@ namespace PltSim
             this.LogOpenFileDialog = new System.Windows.Forms.OpenFileDialog();
             this.SizeTimer = new System.Windows.Forms.Timer(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.LogItmGridViewEx)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.PitchNumericUpDown)).BeginInit();
             this.StartGroupBox.SuspendLayout();
             this.StopGroupBox.SuspendLayout();
             this.SuspendLayout();
@@ -476,13 +477,12 @@ namespace PltSim
             this.PitchLabel.Name = "PitchLabel";
             this.PitchLabel.Text = "保存ピッチ(秒)";
             // 
-            // PitchNumericUpDown
+            // PitchTextBox
             // 
-            this.PitchNumericUpDown.Location = new System.Drawing.Point(100, 300);
-            this.PitchNumericUpDown.Maximum = new decimal(new int[] { 86399, 0, 0, 0 });
-            this.PitchNumericUpDown.Name = "PitchNumericUpDown";
-            this.PitchNumericUpDown.Size = new System.Drawing.Size(60, 19);
-            this.PitchNumericUpDown.TabIndex = 5;
+            this.PitchTextBox.Location = new System.Drawing.Point(100, 300);
+            this.PitchTextBox.Name = "PitchTextBox";
+            this.PitchTextBox.Size = new System.Drawing.Size(60, 19);
+            this.PitchTextBox.TabIndex = 5;
             // 
             // TrgCtrlCheckBox
             // 
@@ -682,7 +682,7 @@ namespace PltSim
             this.Controls.Add(this.SaveButton);
             this.Controls.Add(this.LogItmGridViewEx);
             this.Controls.Add(this.PitchLabel);
-            this.Controls.Add(this.PitchNumericUpDown);
+            this.Controls.Add(this.PitchTextBox);
             this.Controls.Add(this.TrgCtrlCheckBox);
             this.Controls.Add(this.StartGroupBox);
             this.Controls.Add(this.StopGroupBox);
@@ -702,7 +702,6 @@ namespace PltSim
             this.Shown += new System.EventHandler(this.LogSetForm_Shown);
             this.SizeChanged += new System.EventHandler(this.LogSetForm_SizeChanged);
             ((System.ComponentModel.ISupportInitialize)(this.LogItmGridViewEx)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.PitchNumericUpDown)).EndInit();
             this.StartGroupBox.ResumeLayout(false);
             this.StartGroupBox.PerformLayout();
             this.StopGroupBox.ResumeLayout(false);

@@ -40,7 +40,7 @@ namespace PltSim.Tests
             TestPlant.Call(palette, "CcIoListDataGridViewEx_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0));
             TestPlant.Call(palette, "DataInButton_Click", null, EventArgs.Empty);
             TestPlant.Call(palette, "CcIoListDataGridViewEx_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0));
-            TestPlant.Get<NumericUpDown>(logset, "PitchNumericUpDown").Value = 1;
+            TestPlant.Get<TextBox>(logset, "PitchTextBox").Text = "1";
             TestPlant.Get<TextBox>(logset, "FolderTextBox").Text = comfunc.strProjDirCom;
             TestPlant.Get<TextBox>(logset, "FileNameTextBox").Text = "log.csv";
             Assert.True((bool)TestPlant.Call(logset, "LogSetSave"));

@@ -3,6 +3,7 @@
 set -u
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
+export LC_ALL=ja_JP.SJIS     # the program reads its files in the system code page, Shift_JIS as on Japanese Windows
 dotnet build tests/PltSim.Tests/PltSim.Tests.csproj -nologo -v q || exit 1
 gcc -shared -fPIC -o bin/ptyioctl.so stubs/ptyioctl.c -ldl || exit 1     # lets Mono open the stand-in PLC's pty
 runner=~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe

@@ -1,0 +1,80 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace PltSim.Tests
+{
+    public class NewProjFormTests
+    {
+        // Fills the form and presses its 作成 button; returns whether a message box came up (and
+        // was closed by a timer, as it would otherwise block).
+        static bool Make(MainForm main, string name, string folder)
+        {
+            NewProjForm form = new NewProjForm(main);
+            form.Show();
+            form.Controls["ProjNameTextBox"].Text = name;
+            form.Controls["ProjFoldTextBox"].Text = folder;
+            bool boxShown = false;
+            Timer timer = new Timer();
+            timer.Interval = 200;
+            timer.Tick += (s, e) => {
+                foreach (Form f in Application.OpenForms) {
+                    if (f.GetType().Name == "MessageBoxForm") {     // Mono's MessageBox window
+                        boxShown = true;
+                        f.Close();
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            ((Button)form.Controls["MakeButton"]).PerformClick();
+            timer.Stop();
+            form.Close();
+            return boxShown;
+        }
+
+        static string AdminFile(MainForm main)
+        {
+            return TestPlant.Get<CComFunc>(main, "ComFunc").strDataFldPath + @"\Data\ProjAdmin.csv";
+        }
+
+        [Fact]
+        public void MakeCreatesAndRegistersTheProject()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "NewProj" + Guid.NewGuid().ToString("N"));
+            MainForm main = new MainForm();
+            byte[] before = File.Exists(AdminFile(main)) ? File.ReadAllBytes(AdminFile(main)) : null;
+            try {
+                Make(main, "新規テスト", folder);
+
+                Assert.True(File.Exists(Path.Combine(folder, "Proj.mgi")));
+                Assert.Contains("新規テスト\n" + folder + "\n", File.ReadAllText(AdminFile(main), System.Text.Encoding.GetEncoding("shift_jis")));
+                Assert.Contains("新規テスト", main.Text);
+            }
+            finally {
+                if (before != null) {
+                    File.WriteAllBytes(AdminFile(main), before);     // the machine's project list as it was
+                }
+                main.Dispose();
+                if (Directory.Exists(folder)) {
+                    Directory.Delete(folder, true);
+                }
+            }
+        }
+
+        [Fact]
+        public void EmptyNameIsRefusedAndWritesNothing()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "NewProj" + Guid.NewGuid().ToString("N"));
+            MainForm main = new MainForm();
+            string before = File.Exists(AdminFile(main)) ? File.ReadAllText(AdminFile(main)) : null;
+
+            Assert.True(Make(main, "", folder));
+
+            Assert.False(Directory.Exists(folder));
+            Assert.Equal(before, File.Exists(AdminFile(main)) ? File.ReadAllText(AdminFile(main)) : null);
+            main.Dispose();
+        }
+    }
+}

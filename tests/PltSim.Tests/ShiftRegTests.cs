@@ -48,8 +48,8 @@ namespace PltSim.Tests
             ShiftRegForm form = new ShiftRegForm(null, null, null, com, sim);
             form.Show();
             form.SftReg_DspInit();
-            form.Controls.Find("SftRegCtrlTextBox", true)[0].Text = "Conveyor1";
-            form.Controls.Find("SetsumeiTextBox", true)[0].Text = "sort line";
+            form.Controls.Find("SftRegCtrlTextBox", true)[0].Text = "搬送ライン1";
+            form.Controls.Find("SetsumeiTextBox", true)[0].Text = "仕分け";
             form.Controls.Find("ShiftQtyTextBox", true)[0].Text = "2";
             form.Controls.Find("MoveTimeTextBox", true)[0].Text = "8";
             ((TabControl)form.Controls.Find("SftReg_TabControl", true)[0]).SelectedIndex = 1;
@@ -82,7 +82,7 @@ namespace PltSim.Tests
             SFTREG_EMT saved = SaveOnFormAndRead();
 
             SFTREG_EMT read = CDataBase.SftRegEmt[0];
-            Assert.Equal(new object[] { (short)2, (short)1, (short)1, "Conveyor1", "sort line", 2, 8, 104 },
+            Assert.Equal(new object[] { (short)2, (short)1, (short)1, "搬送ライン1", "仕分け", 2, 8, 104 },
                 new object[] { read.sCtrlBlkType, read.sBlkSeqNmb, read.sCtrlNmbInBlck, read.strCtrlBlkName, read.strCtrlExplant, read.iShiftQty, read.iMoveTime, read.iImgNmb });
             Assert.Equal(new[] { "Y003", "X001", "X002", "X003", "D100", "Y003" },
                 new[] { read.Ari_SwDev[0].strDevNmb, read.Ari_SwDev[1].strDevNmb, read.Ari_SwDev[2].strDevNmb,

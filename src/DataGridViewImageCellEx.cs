@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace PltSim
@@ -10,6 +11,19 @@ namespace PltSim
 		public override object DefaultNewRowValue
 		{
 			get { return null; }
+		}
+
+		protected override void Paint(Graphics graphics, Rectangle clipBounds, Rectangle cellBounds, int rowIndex,
+			DataGridViewElementStates cellState, object value, object formattedValue, string errorText,
+			DataGridViewCellStyle cellStyle, DataGridViewAdvancedBorderStyle advancedBorderStyle, DataGridViewPaintParts paintParts)
+		{
+			// Without an image there is nothing to draw but the background and border.
+			if (formattedValue == null)
+			{
+				paintParts &= ~DataGridViewPaintParts.ContentForeground;
+			}
+			base.Paint(graphics, clipBounds, cellBounds, rowIndex, cellState, value, formattedValue, errorText,
+				cellStyle, advancedBorderStyle, paintParts);
 		}
 	}
 }

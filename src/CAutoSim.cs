@@ -1209,7 +1209,12 @@ namespace PltSim
                                         Logic_MACRO(ActDataSimExe[i].ActDataLine[j].ActDataEmt[k]);
                                         break;
                                     case (int)eActCommand.In:    //入力？判定
-                                        Logic_IN( ActDataSimExe[i].ActDataLine[j].ActDataEmt[k]);
+                                        // A rung that runs on to its coil after an Off And stays
+                                        // Off: a later contact must not turn it back on.
+                                        if (sBefCommnd != (short)eActCommand.And || iWrkOnOff != (int)eOnOff.Off)
+                                        {
+                                            Logic_IN( ActDataSimExe[i].ActDataLine[j].ActDataEmt[k]);
+                                        }
                                         break;
                                     case (int)eActCommand.Out:  //出力
                                         Logic_OUT( ActDataSimExe[i].ActDataLine[j].ActDataEmt[k]);

@@ -138,6 +138,12 @@ namespace PltSim.Tests
 			Put(page, 5, 2, CCommDef.ACT_COMD.CMD_LINKHORI);
 			Put(page, 5, 3, CCommDef.ACT_COMD.CMD_LOOPFINISH);
 			Put(page, 6, 1, CCommDef.ACT_COMD.CMD_OUT, 8, 2, 99, 1, 3);
+			// X0.6 ─ X0.7 ─ IR03
+			Put(page, 7, 1, CCommDef.ACT_COMD.CMD_IN, 1, 0, 6, 1, 3);
+			Put(page, 7, 2, CCommDef.ACT_COMD.CMD_LINKHORI);
+			Put(page, 7, 3, CCommDef.ACT_COMD.CMD_IN, 1, 0, 7, 1, 3);
+			Put(page, 7, 4, CCommDef.ACT_COMD.CMD_LINKHORI);
+			Put(page, 7, 5, CCommDef.ACT_COMD.CMD_OUT, 8, 3, 99, 1, 3);
 
 			Scan(main, 0x0002, true);			// OR: the second row alone
 			Assert.True(IR(main, 0));
@@ -149,6 +155,10 @@ namespace PltSim.Tests
 			Scan(main, 0x0020, false);			// the output on the next row follows X0.5
 			Assert.True(IR(main, 2));
 			Assert.False(IR(main, 1));
+			Scan(main, 0x0080, false);			// contacts in series: the first one off
+			Assert.False(IR(main, 3));
+			Scan(main, 0x00C0, false);			// both on
+			Assert.True(IR(main, 3));
 		}
 	}
 }

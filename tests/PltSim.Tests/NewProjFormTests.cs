@@ -11,6 +11,10 @@ namespace PltSim.Tests
         // was closed by a timer, as it would otherwise block).
         static bool Make(MainForm main, string name, string folder)
         {
+            // 作成 refuses while other windows are open: those other tests left are put away.
+            foreach (Form f in new System.Collections.ArrayList(Application.OpenForms)) {
+                f.Dispose();
+            }
             NewProjForm form = new NewProjForm(main);
             form.Show();
             form.Controls["ProjNameTextBox"].Text = name;

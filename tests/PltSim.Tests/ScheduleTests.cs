@@ -32,6 +32,8 @@ namespace PltSim.Tests
                 sched.ScheduleActMain();
             }
             Assert.Equal(1234, sim.usPlcMemManSim[3, 0]);
+            System.Windows.Forms.Application.OpenForms["ScheduleForm"].Close();
+            Assert.False(main.bSchedDsp);
             main.Dispose();
         }
     }

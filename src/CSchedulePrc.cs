@@ -408,11 +408,11 @@ namespace PltSim
                     }
                     else if (DtProcSv.Minute != dtNowTime.Minute)
                     {
-                        if (ScheduleData[iNextStep].usHour == 0xFFFF ||
-                            ScheduleData[iNextStep].usMinit == 0xFFFF)
+                        // As above, only while the window is shown: a closed one leaves SchdlFrm null.
+                        if (MainFormSchd.bSchedDsp == true &&
+                            (ScheduleData[iNextStep].usHour == 0xFFFF ||
+                            ScheduleData[iNextStep].usMinit == 0xFFFF))
                         {
-                            // SchdlFrm is used here without the bSchedDsp check made above, so it
-                            // must already have been set by SchdleFormAdrSet.
                             SchdlFrm.GridStepDsp(-1, iNextStep);
                         }
                     }

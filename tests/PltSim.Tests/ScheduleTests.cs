@@ -1,4 +1,6 @@
 using System;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 namespace PltSim.Tests
@@ -32,6 +34,26 @@ namespace PltSim.Tests
                 sched.ScheduleActMain();
             }
             Assert.Equal(1234, sim.usPlcMemManSim[3, 0]);
+            main.Dispose();
+        }
+
+        [Fact]
+        public void ScheduleRunsOnWithItsWindowClosed()
+        {
+            MainForm main = TestPlant.Make();
+            CSchedulePrc sched = TestPlant.Get<CSchedulePrc>(main, "ScheduleMain");
+
+            // Started in the window, which is then closed; a minute later the run looks at its
+            // next step, which is unused.
+            TestPlant.Call(main, "ScheduleButton_Click", null, EventArgs.Empty);
+            sched.bSchdlRun = true;
+            Application.OpenForms["ScheduleForm"].Close();
+            typeof(CSchedulePrc).GetField("DtProcSv", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(sched, DateTime.Now.AddMinutes(-1));
+            for (int i = 0; i < 50; i++)
+            {
+                sched.ScheduleActMain();
+            }
+            Assert.False(main.bSchedDsp);
             main.Dispose();
         }
     }

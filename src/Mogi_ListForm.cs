@@ -424,6 +424,9 @@ private void ActDefNameDsp()
     // Grid row N always stands for slot N. An undefined slot that lies before a later defined one
     // gets a blank row with the checkbox off. The loop stops at the first undefined slot that has
     // no defined slot after it. For example, slots 0 and 2 defined give the rows "1", blank, "3".
+    // Filling the rows edits no checkbox, so CellValueChanged is held off meanwhile (Mono raises
+    // it for the values given to Rows.Add).
+    Mogi_GridViewEx.CellValueChanged -= Mogi_GridViewEx_CellValueChanged;
     Mogi_GridViewEx.Rows.Clear();
 
 	for(Rr = 0; Rr < 200; Rr++) {
@@ -447,6 +450,7 @@ private void ActDefNameDsp()
             }
         }
     }
+    Mogi_GridViewEx.CellValueChanged += Mogi_GridViewEx_CellValueChanged;
 }
 
 //******************************************************************
@@ -1436,7 +1440,9 @@ private void CopyButton_Click(object sender, System.EventArgs e)
     int iSFileV = SrcNo + 1;
     // Grid rows run up to the last defined slot, so appending one row keeps grid row N matched to
     // slot N.
+    Mogi_GridViewEx.CellValueChanged -= Mogi_GridViewEx_CellValueChanged;
     Mogi_GridViewEx.Rows.Add(new object[] { iSFileV.ToString(), ActDataSim[SrcNo].bFile_Mukou, ActDataSim[SrcNo].strSim_Name, ActDataSim[SrcNo].strSim_Explant});
+    Mogi_GridViewEx.CellValueChanged += Mogi_GridViewEx_CellValueChanged;
 
     // The copy is pushed to the shared data and only the new slot's file is written.
     ActDefDataSaveCopy();

@@ -150,5 +150,20 @@ namespace PltSim.Tests
 			Assert.True(IR(main, 2));
 			Assert.False(IR(main, 1));
 		}
+
+		[Fact]
+		public void ListShowsASavedPage()
+		{
+			CComFunc com;
+			MainForm main = NewMain(out com);
+			CDataBase.MainActDataSim[0].strSim_Name = "給水";
+			Mogi_ListForm list = new Mogi_ListForm(null, null, com, null, TestPlant.Get<CAutoSim>(main, "AutoSim"), main);
+			list.Show();
+			list.Mogi_ListFormInit();		// as after 適用 in the editor
+			DataGridViewEx grid = TestPlant.Get<DataGridViewEx>(list, "Mogi_GridViewEx");
+			Assert.Equal("給水", grid[2, 0].Value);
+			Assert.False(File.Exists(Path.Combine(com.strProjDirCom, "ActDef01.csv")));	// showing saves nothing
+			main.Dispose();
+		}
 	}
 }

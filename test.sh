@@ -8,15 +8,20 @@ dotnet build tests/PltSim.Tests/PltSim.Tests.csproj -nologo -v q || exit 1
 gcc -shared -fPIC -o bin/ptyioctl.so stubs/ptyioctl.c -ldl || exit 1     # lets Mono open the stand-in PLC's pty
 runner=~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe
 xml=$(mktemp)
-home=$(mktemp -d)     # a registry of its own, as on a new machine (Mono keeps it under ~/.mono)
-HOME="$home" timeout 1500 xvfb-run -a env LD_PRELOAD="$PWD/bin/ptyioctl.so" mono "$runner" tests/PltSim.Tests/bin/Debug/net48/PltSim.Tests.dll -parallel none -xml "$xml"
+# The tests run as on a new machine, apart from the user's trial record: a registry of their own
+# (Mono keeps it under ~/.mono) and a data folder of their own, which the program names after the
+# first two characters of its folder (here /P/ProgramData/...).
+run=$(mktemp -d /PltSimTests.XXXXXX)
+cp -r tests/PltSim.Tests/bin/Debug/net48/. "$run"
+HOME="$run" timeout 1500 xvfb-run -a env LD_PRELOAD="$PWD/bin/ptyioctl.so" mono "$runner" "$run/PltSim.Tests.dll" -parallel none -xml "$xml"
 rc=$?
+rm -rf "$run" /P/ProgramData; rmdir /P 2>/dev/null
 total=$(grep -o 'total="[0-9]*"' "$xml" | head -1 | grep -o '[0-9]*')
 failed=$(grep -o 'failed="[0-9]*"' "$xml" | head -1 | grep -o '[0-9]*')
 errors=$(grep -o 'errors="[0-9]*"' "$xml" | head -1 | grep -o '[0-9]*')
 skipped=$(grep -o 'skipped="[0-9]*"' "$xml" | head -1 | grep -o '[0-9]*')
 failed=$(( ${failed:-0} + ${errors:-0} ))
 passed=$(( ${total:-0} - failed - ${skipped:-0} ))
-rm -rf "$xml" "$home"
+rm -f "$xml"
 echo "$passed passed, $failed failed"
 [ "$rc" -eq 0 ] && [ "$failed" -eq 0 ] && [ "${total:-0}" -gt 0 ]

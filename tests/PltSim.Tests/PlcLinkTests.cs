@@ -86,7 +86,7 @@ namespace PltSim.Tests
             {
                 this.kind = kind;
                 int port = FreePort(), ctl = FreePort();
-                proc = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/plcstub.py") + "\" --time 120 --ctl " + ctl + " " + link + " " + (comiType == 0 ? port.ToString() : "COM1")) {
+                proc = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "stubs/plcstub.py") + "\" --time 120 --ctl " + ctl + " " + link + " " + (comiType == 0 ? port.ToString() : "COM1")) {
                     UseShellExecute = false, RedirectStandardOutput = true });
                 Assert.Equal("plcstub ready", proc.StandardOutput.ReadLine());
                 TcpClient c = new TcpClient("127.0.0.1", ctl);

@@ -741,6 +741,14 @@ namespace PltSim
         {
             int col, row;
 
+            // Mono raises CellEndEdit for a row typed into the grid's new row before it adds that
+            // row, so the cell still reads empty; the call is handed on to run once the row is in.
+            if (sender == BitIn_GridViewEx && e.RowIndex == BitIn_GridViewEx.NewRowIndex)
+            {
+                BeginInvoke(new DataGridViewCellEventHandler(BitIn_GridViewEx_CellEndEdit), this, e);
+                return;
+            }
+
             col = e.ColumnIndex;
             row = e.RowIndex;
 
@@ -773,7 +781,9 @@ namespace PltSim
                     iDevKnd = ComFuncBitIn.GetDevKindNmb(MemKindComboBox.SelectedIndex + 1, 2, 0);
                     if (!ComFuncBitIn.JudDevNmb(BitIn_GridViewEx[col, row].Value.ToString(), iDevKnd, 2))
                     {
-                        MessageBox.Show("アドレスの表現が間違っています。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        // A message box opened while the grid ends the edit lets the title's redraw clear
+                        // CurrentCell under Mono's EndEdit, which then fails; so it opens once the edit ended.
+                        BeginInvoke((MethodInvoker)delegate { MessageBox.Show("アドレスの表現が間違っています。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand); });
                         BitIn_GridViewEx[col, row].Value = "";
                         break;
                     }

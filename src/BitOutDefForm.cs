@@ -648,6 +648,14 @@ namespace PltSim
         {
             int iIndex_Col;
             int iIndex_Row;
+            // Mono raises CellEndEdit for a row typed into the grid's new row before it adds that
+            // row, so the cell still reads empty; the call is handed on to run once the row is in.
+            if (sender == BitOutGridViewEx && e.RowIndex == BitOutGridViewEx.NewRowIndex)
+            {
+                BeginInvoke(new DataGridViewCellEventHandler(BitOutGridViewEx_CellEndEdit), this, e);
+                return;
+            }
+
             iIndex_Col = e.ColumnIndex;
             iIndex_Row = e.RowIndex;
             // A cleared cell empties the matching field; clearing the address sets sDevKnd to 0,
@@ -680,9 +688,11 @@ namespace PltSim
                     // previous address and kind.
                     if (!ComFuncBitOut.JudDevNmb(BitOutGridViewEx[iIndex_Col, iIndex_Row].Value.ToString(), iDevKnd, 2))
                     {
-                        MessageBox.Show("アドレスの表現が間違っています。", "エラー",
+                        // A message box opened while the grid ends the edit lets the title's redraw clear
+                        // CurrentCell under Mono's EndEdit, which then fails; so it opens once the edit ended.
+                        BeginInvoke((MethodInvoker)delegate { MessageBox.Show("アドレスの表現が間違っています。", "エラー",
                             MessageBoxButtons.OK,
-                            MessageBoxIcon.Error);
+                            MessageBoxIcon.Error); });
                         BitOutGridViewEx[iIndex_Col, iIndex_Row].Value = "";
                         break;
                     }

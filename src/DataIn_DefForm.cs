@@ -336,6 +336,14 @@ namespace PltSim
             int iCol;
             int iRow;
 
+            // Mono raises CellEndEdit for a row typed into the grid's new row before it adds that
+            // row, so the cell still reads empty; the call is handed on to run once the row is in.
+            if (sender == DataIn_GridViewEx && e.RowIndex == DataIn_GridViewEx.NewRowIndex)
+            {
+                BeginInvoke(new DataGridViewCellEventHandler(DataIn_GridViewEx_CellEndEdit), this, e);
+                return;
+            }
+
             if (e.ColumnIndex == 0){ iCol = 0;}
             else if (e.ColumnIndex == 1){ iCol = 1;}
             else if (e.ColumnIndex == 2) { iCol = 2;}
@@ -376,7 +384,9 @@ namespace PltSim
                 // is stored and shown.
                 if (!ComFuncDataIn.JudDevNmb(DataIn_GridViewEx[e.ColumnIndex, e.RowIndex].Value.ToString(), iDevKndNmb, 3))
                 {
-                    MessageBox.Show("アドレスの表現が間違っています。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    // A message box opened while the grid ends the edit lets the title's redraw clear
+                    // CurrentCell under Mono's EndEdit, which then fails; so it opens once the edit ended.
+                    BeginInvoke((MethodInvoker)delegate { MessageBox.Show("アドレスの表現が間違っています。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand); });
                     DataIn_GridViewEx[e.ColumnIndex, e.RowIndex].Value = "";
                 }
                 else{

@@ -363,6 +363,14 @@ namespace PltSim
         private void DataOutGridViewEx_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             int iColNmb, iRowNmb;
+            // Mono raises CellEndEdit for a row typed into the grid's new row before it adds that
+            // row, so the cell still reads empty; the call is handed on to run once the row is in.
+            if (sender == DataOutGridViewEx && e.RowIndex == DataOutGridViewEx.NewRowIndex)
+            {
+                BeginInvoke(new DataGridViewCellEventHandler(DataOutGridViewEx_CellEndEdit), this, e);
+                return;
+            }
+
             //
             iColNmb = e.ColumnIndex;
             iRowNmb = e.RowIndex;
@@ -395,8 +403,10 @@ namespace PltSim
                     //入力したデバイスナンバーの形式のチェック
                     if (!ComFuncDataOut.JudDevNmb(DataOutGridViewEx[iColNmb, iRowNmb].Value.ToString(), iDevKindNmb, 3))
                     {
-                        MessageBox.Show("アドレスの表現が間違っています。", "エラー",
-                              MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        // A message box opened while the grid ends the edit lets the title's redraw clear
+                        // CurrentCell under Mono's EndEdit, which then fails; so it opens once the edit ended.
+                        BeginInvoke((MethodInvoker)delegate { MessageBox.Show("アドレスの表現が間違っています。", "エラー",
+                              MessageBoxButtons.OK, MessageBoxIcon.Error); });
                         // The rejected text is wiped from the cell. The buffer keeps its previous
                         // address.
                         DataOutGridViewEx[iColNmb, iRowNmb].Value = "";

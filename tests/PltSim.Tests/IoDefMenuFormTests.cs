@@ -108,6 +108,45 @@ namespace PltSim.Tests
 			Assert.Equal("Val2", edit.AnalogOutputBuf[2].strAnalogName);
 		}
 
+		// Opens 数値入力 from the menu and types strAdr into the address cell of the grid's first row, which is
+		// its empty last row unless bRow adds a row first; the edit is still open.
+		static DataGridView TypeAddress(out DataIn_DefForm edit, string strAdr, bool bRow)
+		{
+			MainForm main;
+			edit = (DataIn_DefForm)Click(OpenMenu(out main), "DataInButton");
+			DataGridView grid = (DataGridView)Field(edit, "DataIn_GridViewEx");
+			if (bRow) { grid.Rows.Add(); }
+			grid.CurrentCell = grid[0, 0];
+			grid.BeginEdit(false);
+			grid.EditingControl.Text = strAdr;
+			return grid;
+		}
+
+		// An address typed into the grid's empty last row, where a user starts the list, reaches the row.
+		[Fact]
+		public void AddressTypedIntoTheNewRowReachesTheRow()
+		{
+			DataIn_DefForm edit;
+			TypeAddress(out edit, "20", false).EndEdit();
+			Application.DoEvents();
+			Assert.Equal("20", edit.AnalogInputBuf[0].strAngDevNmb);
+		}
+
+		// A wrong address typed into a row is refused with a message box and cleared, and the grid goes on.
+		[Fact]
+		public void WrongAddressIsRefusedAndTheEditorGoesOn()
+		{
+			DataIn_DefForm edit;
+			DataGridView grid = TypeAddress(out edit, "D5", true);
+			Timer timer = new Timer { Interval = 200 };
+			timer.Tick += (s, e) => { foreach (Form m in Application.OpenForms) { if (m.Modal) { timer.Stop(); m.Close(); break; } } };
+			timer.Start();
+			grid.EndEdit();
+			for (int i = 0; i < 100 && timer.Enabled; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+			Assert.False(timer.Enabled);		// the message box was shown and answered
+			Assert.Equal("", grid[0, 0].Value);
+		}
+
 		[Theory]
 		[InlineData("InnRlyButton")]
 		[InlineData("InnMemoButton")]

@@ -643,7 +643,9 @@ namespace PltSim
             if (InnMemoryDataGridView[e.ColumnIndex, e.RowIndex].GetType().Equals(typeof(DataGridViewComboBoxCell)))
             {
                 InnMemoryDataGridView.BeginEdit(false);
-                ((DataGridViewComboBoxEditingControl)InnMemoryDataGridView.EditingControl).DroppedDown = true;
+                // Under Mono the table-bound combo cell ends up with no editing control here.
+                DataGridViewComboBoxEditingControl DpCombo = InnMemoryDataGridView.EditingControl as DataGridViewComboBoxEditingControl;
+                if (DpCombo != null) { DpCombo.DroppedDown = true; }
             }
         }
 

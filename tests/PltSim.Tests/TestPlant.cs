@@ -17,14 +17,6 @@ namespace PltSim.Tests
             return o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
         }
 
-        // A static field of the (internal) CDataBase, or the result of calling its static method.
-        static object Db(string name)
-        {
-            System.Type db = typeof(MainForm).Assembly.GetType("PltSim.CDataBase");
-            FieldInfo f = db.GetField(name);
-            return f != null ? f.GetValue(null) : db.GetMethod(name).Invoke(null, null);
-        }
-
         public static MainForm Make()
         {
             MainForm main = new MainForm();
@@ -37,17 +29,17 @@ namespace PltSim.Tests
             plc.PlcImgMemorySet();
             Get<CAutoSim>(main, "AutoSim").PlcImgMemorySet();
 
-            ((string[])Db("strPlantGrpName"))[0] = "タンク";
-            ((int[])Db("iDgtInDevQty"))[0] = 1;
-            Db("DgtInDefAreaSet");
-            ((DIGITAL_ITM[,])Db("DgtIn_Def"))[0, 0] = new DIGITAL_ITM { sDevKnd = 1, strDgDevNmb = "X001", strDigitalName = "液面スイッチ", sGrpNmb = 1, iImgNmb = 18, iDevNmb = 0, iDevBit = 1 };
-            ((int[])Db("iDgtOutDevQty"))[1] = 1;
-            Db("DgtOutDefAreaSet");
-            ((DIGITAL_ITM[,])Db("DgtOut_Def"))[1, 0] = new DIGITAL_ITM { sDevKnd = 2, strDgDevNmb = "Y003", strDigitalName = "給水ポンプ", sGrpNmb = 1, iImgNmb = 42, iDevNmb = 0, iDevBit = 3 };
-            ((int[])Db("iAngInDevQty"))[3] = 1;
-            Db("AngInDefAreaSet");
-            ((ANALOG_ITM[,])Db("AngIn_Def"))[3, 0] = new ANALOG_ITM { sDevKnd = 4, strAngDevNmb = "D100", strAnalogName = "液位", sGrpNmb = 1, iImgNmb = 54, iDevNmb = 100, iDevBit = 99, dConstA = 1, sAnalogType = 4, strUnit = "cm" };
-            Db("GroupPart");
+            CDataBase.strPlantGrpName[0] = "タンク";
+            CDataBase.iDgtInDevQty[0] = 1;
+            CDataBase.DgtInDefAreaSet();
+            CDataBase.DgtIn_Def[0, 0] = new DIGITAL_ITM { sDevKnd = 1, strDgDevNmb = "X001", strDigitalName = "液面スイッチ", sGrpNmb = 1, iImgNmb = 18, iDevNmb = 0, iDevBit = 1 };
+            CDataBase.iDgtOutDevQty[1] = 1;
+            CDataBase.DgtOutDefAreaSet();
+            CDataBase.DgtOut_Def[1, 0] = new DIGITAL_ITM { sDevKnd = 2, strDgDevNmb = "Y003", strDigitalName = "給水ポンプ", sGrpNmb = 1, iImgNmb = 42, iDevNmb = 0, iDevBit = 3 };
+            CDataBase.iAngInDevQty[3] = 1;
+            CDataBase.AngInDefAreaSet();
+            CDataBase.AngIn_Def[3, 0] = new ANALOG_ITM { sDevKnd = 4, strAngDevNmb = "D100", strAnalogName = "液位", sGrpNmb = 1, iImgNmb = 54, iDevNmb = 100, iDevBit = 99, dConstA = 1, sAnalogType = 4, strUnit = "cm" };
+            CDataBase.GroupPart();
             return main;
         }
     }

@@ -1416,7 +1416,7 @@ namespace PltSim
                     {
                         break;
                     }
-                    if (DigitalInputBuf[i].strProperty == "")
+                    if (string.IsNullOrEmpty(DigitalInputBuf[i].strProperty))
                     {
                         BitIn_GridViewEx.CurrentCell = BitIn_GridViewEx[4, i];
                         MessageBox.Show("属性が設定されていません。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);

@@ -1277,7 +1277,7 @@ namespace PltSim
                     }
 
 
-                    if (DigitalOutputBuf[i].strProperty == "")
+                    if (string.IsNullOrEmpty(DigitalOutputBuf[i].strProperty))
                     {
                         BitOutGridViewEx.CurrentCell = BitOutGridViewEx[4, i];
                         MessageBox.Show("属性が設定されていません。", "エラー",

@@ -664,12 +664,11 @@ namespace PltSim
             int    iPnt;
 
             strSendText ="";
-            // Writing stops at the first entry with type 0. Entries after a gap are dropped from
-            // the file, so deleting a middle block also drops every block that follows it.
+            // Entries with type 0 (deleted or never used) are skipped; those after them are still written.
             for (iPnt = 0; iPnt < 50; iPnt++)
             {
                 if (CDataBase.CtrlAdmin[iPnt].sCtrlBlkType == 0)
-                {   break;
+                {   continue;
                 }
                 strSendText = strSendText + CDataBase.CtrlAdmin[iPnt].sCtrlBlkType.ToString() + "," +
                                             CDataBase.CtrlAdmin[iPnt].sCtrlNmbInBlck.ToString() + "," +

@@ -446,11 +446,11 @@ namespace PltSim
             }
 
             // 制御ブロック指標
-            switch (CDataBase.CtrlAdmin[iCtrlSelect].sCtrlBlkType)
+            switch (CtrlListBuff[iCtrlSelect].sCtrlBlkType)
             {
                 // 容器制御
                 case 1:
-                    sNmb = CDataBase.CtrlAdmin[iCtrlSelect].sCtrlNmbInBlck;     // 制御ブロック内通番
+                    sNmb = CtrlListBuff[iCtrlSelect].sCtrlNmbInBlck;            // 制御ブロック内通番
                     // Clearing the in-use flag frees this number for a new tank control block.
                     CDataBase.bTankCtrUse[sNmb - 1] = false;                    // 容器制御使用中フラグ通番クリア
                     // Changes are made on the local copy and then stored back into the array.
@@ -465,7 +465,7 @@ namespace PltSim
                     break;
                 // シフトレジスタ
                 case 2:
-                    sNmb = CDataBase.CtrlAdmin[iCtrlSelect].sCtrlNmbInBlck;     // 制御ブロック内通番
+                    sNmb = CtrlListBuff[iCtrlSelect].sCtrlNmbInBlck;            // 制御ブロック内通番
                     // Clearing the in-use flag frees this number for a new shift register block.
                     CDataBase.bSftRegCtrlUse[sNmb - 1] = false;                 // シフトレジスタ制御使用中フラグ通番クリア
                     SFTREG_EMT SftRege1 = CDataBase.SftRegEmt[sNmb - 1];        // シフトレジスタ制御構造体情報を一時待避

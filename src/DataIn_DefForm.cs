@@ -1252,7 +1252,7 @@ namespace PltSim
                 {
                     if (AnalogInputBuf[i].sDevKnd == 0) { break; }
 
-                    if (AnalogInputBuf[i].strProperty == "")
+                    if (string.IsNullOrEmpty(AnalogInputBuf[i].strProperty))
                     {
                         this.DataIn_GridViewEx.CurrentCell = DataIn_GridViewEx[4, i];
                         MessageBox.Show("属性が設定されていません。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);

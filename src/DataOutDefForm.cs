@@ -1191,7 +1191,7 @@ namespace PltSim
                     {
                         break;
                     }
-                    if (AnalogOutputBuf[i].strProperty == "")
+                    if (string.IsNullOrEmpty(AnalogOutputBuf[i].strProperty))
                     {
                         DataOutGridViewEx.CurrentCell = DataOutGridViewEx[4, i];
                         MessageBox.Show("属性が設定されていません。", "エラー",

@@ -213,6 +213,7 @@ namespace PltSim
             this.Kisyu_ComboBox.Size = new System.Drawing.Size(178, 20);
             this.Kisyu_ComboBox.TabIndex = 0;
             this.Kisyu_ComboBox.TextChanged += new System.EventHandler(this.Kisyu_ComboBox_TextChanged);
+            this.Kisyu_ComboBox.SelectedIndexChanged += new System.EventHandler(this.Kisyu_ComboBox_TextChanged);
             this.Kisyu_ComboBox.Click += new System.EventHandler(this.Kisyu_ComboBox_Click);
             // 
             // MekerGroupBox

@@ -347,8 +347,7 @@ namespace PltSim
 
             // The baseline values are captured before the maker's area setup runs. That setup
             // refills the model list and sets index 0, which raises TextChanged, and that handler
-            // overwrites EnvSet.iComiType. Reading the baseline afterwards would pick up the
-            // rewritten value.
+            // overwrites EnvSet.iComiType (and iComiType, with the link type of the model shown).
             iPlcMakerTmp = CComFunc.EnvSet.iPlcMaker;       // ﾒｰｶｰ一時保存
             iPlcType = CComFunc.EnvSet.iTypeNmb;         // 環境ﾌｧｲﾙ記録
             iComiType = CComFunc.EnvSet.iComiType;           // 通信種類
@@ -1278,7 +1277,7 @@ namespace PltSim
         private void Kisyu_ComboBox_TextChanged(object sender, EventArgs e)
         {
             // Each model fixes the link type. The other radio button is disabled, and
-            // EnvSet.iComiType is overwritten directly. Omron model 0 is Ethernet only, and every
+            // EnvSet.iComiType and the form's iComiType (which EnvSetSave stores) are overwritten. Omron model 0 is Ethernet only, and every
             // other Omron model is serial only.
             if (OMRON_Rbutton.Checked == true)
             {
@@ -1348,6 +1347,8 @@ namespace PltSim
                     OutAreaGridViewEx.Rows[5].DefaultCellStyle.ForeColor = Color.LightGray;
                 }
             }
+
+            iComiType = CComFunc.EnvSet.iComiType;          // 通信種類（保存する値も表示に合わせる）
 
             // 通信の設定を表示する
             ComiSetDsp();

@@ -956,6 +956,7 @@ namespace PltSim
                 DataBaseMain.FileReadAreaAllClear();
                 ComFunc.InnerDefFileRead();         // 内部リレー・メモリのアドレス(IR00～、IM00～)
                 ComFunc.ClearEnvBuff();
+                iSoftTimer[0]           = 5;                // 通信リトライ強制スタート
             }
             bGroupDspReq        = true;         // Group名Dsp要求Flg
             ToolButtonUnLock();

@@ -161,6 +161,26 @@ namespace PltSim.Tests
 			Assert.True(IR(main, 3));
 		}
 
+		// リセット: its window closes after RESET_MSG_T ticks of the main sequence and the run goes on.
+		[Fact]
+		public void ResetClosesItsWindowAndTheRunGoesOn()
+		{
+			CComFunc com;
+			MainForm main = NewMain(out com);
+			CAutoSim autosim = TestPlant.Get<CAutoSim>(main, "AutoSim");
+			Scan(main, 0, true);
+			TestPlant.Call(main, "SimResetButton_Click", null, EventArgs.Empty);
+			Scan(main, 0, false);				// the scan that carries the reset out
+			CMainSeq seq = TestPlant.Get<CMainSeq>(main, "MainSeq");
+			for (int i = 0; i < (int)SET_VAL.RESET_MSG_T; i++)
+			{
+				seq.MainSeqExe();
+			}
+			Assert.False(TestPlant.Get<ResetMsgForm>(main, "ResetMsgFormMain").Visible);
+			Assert.True(autosim.bAutoSimExe);
+			main.Dispose();
+		}
+
 		[Fact]
 		public void ListShowsASavedPage()
 		{

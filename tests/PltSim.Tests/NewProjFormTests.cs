@@ -44,7 +44,7 @@ namespace PltSim.Tests
         }
 
         [Fact]
-        public void MakeCreatesAndRegistersTheProject()
+        public void MakeCreatesAndRegistersTheProjectWhichThenRuns()
         {
             string folder = Path.Combine(Path.GetTempPath(), "NewProj" + Guid.NewGuid().ToString("N"));
             MainForm main = new MainForm();
@@ -55,6 +55,18 @@ namespace PltSim.Tests
                 Assert.True(File.Exists(Path.Combine(folder, "Proj.mgi")));
                 Assert.Contains("新規テスト\n" + folder + "\n", File.ReadAllText(AdminFile(main), System.Text.Encoding.GetEncoding("shift_jis")));
                 Assert.Contains("新規テスト", main.Text);
+
+                // 模擬自動 in the new project, with no page saved yet: the main sequence's set-up
+                // timer builds the simulation's tables first, so the scans run.
+                for (int i = 0; i < 5; i++) {
+                    TestPlant.Get<CMainSeq>(main, "MainSeq").MainSeqExe();
+                }
+                main.bPlcComiErr = true;
+                TestPlant.Call(main, "AutoSimButton_Click", null, EventArgs.Empty);
+                CAutoSim autosim = TestPlant.Get<CAutoSim>(main, "AutoSim");
+                autosim.AutoSimExe();
+                autosim.AutoSimExe();
+                Assert.True(autosim.bAutoSimExe);
             }
             finally {
                 if (before != null) {

@@ -1,4 +1,6 @@
+using System;
 using System.Reflection;
+using System.Windows.Forms;
 
 namespace PltSim.Tests
 {
@@ -15,6 +17,28 @@ namespace PltSim.Tests
         public static object Call(object o, string method, params object[] args)
         {
             return o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+        }
+
+        // Runs a press that shows a message box (Mono's modal MessageBoxForm), answers it with its
+        // default button (OK) from a timer, and returns its text, or null when no box came up.
+        public static string Answer(Action press)
+        {
+            string text = null;
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) => {
+                foreach (Form f in Application.OpenForms) {
+                    if (f.GetType().Name == "MessageBoxForm") {
+                        timer.Stop();
+                        text = Get<string>(f, "msgbox_text");
+                        ((IButtonControl)f.AcceptButton).PerformClick();
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            press();
+            timer.Stop();
+            return text;
         }
 
         public static MainForm Make()

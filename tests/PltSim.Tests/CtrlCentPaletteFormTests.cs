@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
@@ -27,6 +28,64 @@ namespace PltSim.Tests
             Assert.Equal("D100", tank.Controls.Find("OutAdrLabel", true)[0].Text);
             Assert.Equal(1, switches.Rows.Count);
             tank.Close();
+            main.Dispose();
+        }
+
+        // 集中 操作・監視 as the main window's button opens it, after the project's CtrlCentFile.csv
+        // is read (or, with none, the lists are made empty) as at the program's start; a right
+        // click on a grid opens the palette for that grid, and a double-click picks its first row.
+        static CtrlCentForm Open(MainForm main)
+        {
+            TestPlant.Get<CComFunc>(main, "ComFunc").CtlCentFileRead();
+            TestPlant.Call(main, "CenterButton_Click", null, EventArgs.Empty);
+            return TestPlant.Get<CtrlCentForm>(main, "CtrCentMain");
+        }
+
+        static void Pick(CtrlCentForm cc, string grid)
+        {
+            TestPlant.Call(cc, grid + "_MouseClick", null, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
+            TestPlant.Call(TestPlant.Get<CtrlCentPaletteForm>(cc, "CtrlPalett"), "CcIoListDataGridViewEx_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0));
+        }
+
+        [Fact]
+        public void CentreItemsAreSavedOnCloseAndReadBack()
+        {
+            MainForm main = TestPlant.Make();
+            CComFunc com = TestPlant.Get<CComFunc>(main, "ComFunc");
+            com.strProjDirCom = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            try {
+                CtrlCentForm cc = Open(main);
+                Pick(cc, "BitInGridView_C");                  // X0.1
+                Pick(cc, "DataInGridView_C");                 // D100
+                cc.Close();
+                Assert.Equal("&1\n&2\n1,0,1\n&3\n&4\n4,100,99\n", File.ReadAllText(Path.Combine(com.strProjDirCom, "CtrlCentFile.csv")));
+
+                cc = Open(main);
+                Assert.Equal("X001", TestPlant.Get<DataGridView>(cc, "BitInGridView_C")[3, 0].Value);
+                Assert.Equal("D100", TestPlant.Get<DataGridView>(cc, "DataInGridView_C")[3, 0].Value);
+                cc.Close();
+            }
+            finally {
+                main.Dispose();
+                Directory.Delete(com.strProjDirCom, true);
+            }
+        }
+
+        [Fact]
+        public void AnItemPickedTwiceIsRefusedWithAMessage()
+        {
+            MainForm main = TestPlant.Make();
+            CtrlCentForm cc = Open(main);
+            Pick(cc, "BitInGridView_C");
+            bool boxShown = false;
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) => { foreach (Form m in Application.OpenForms) { if (m.Modal) { boxShown = true; timer.Stop(); m.Close(); break; } } };
+            timer.Start();
+            TestPlant.Call(TestPlant.Get<CtrlCentPaletteForm>(cc, "CtrlPalett"), "CcIoListDataGridViewEx_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0));
+            timer.Stop();
+            Assert.True(boxShown);
+            Assert.Equal(1, TestPlant.Get<DataGridView>(cc, "BitInGridView_C").Rows.Count);
+            cc.Dispose();               // put away without saving the list
             main.Dispose();
         }
     }

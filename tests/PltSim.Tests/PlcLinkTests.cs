@@ -71,6 +71,32 @@ namespace PltSim.Tests
             }
         }
 
+        [Fact]
+        public void TheImageSavedAtComiStopIsWrittenBackAtResume()
+        {
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            try {
+                using (Plc plc = new Plc("--mc", 2, 0, 0, 4)) {
+                    CMainSeq seq = TestPlant.Get<CMainSeq>(plc.Main, "MainSeq");
+                    CAutoSim sim = TestPlant.Get<CAutoSim>(plc.Main, "AutoSim");
+                    sim.PlcImgMemorySet();                          // sized to the image, as at a restart
+                    TestPlant.Get<CComFunc>(plc.Main, "ComFunc").strProjDirCom = dir;
+                    plc.Ctl("SET D 100 1234");
+                    plc.Com.ComiCmdRegs(1, 0, null);
+                    Assert.True(plc.Pump(10, () => plc.Image(100) == 0x1234));
+                    TestPlant.Call(plc.Main, "ComiStopButton_Click", null, EventArgs.Empty);     // 通信停止 saves RsumSetFile.bin
+                    plc.Ctl("SET D 100 0000");                      // the PLC loses D100 while stopped
+                    TestPlant.Call(plc.Main, "ComiStopButton_Click", null, EventArgs.Empty);     // 通信
+
+                    // MainSeqTimer and AutoSimTimer run with the link until the saved D100 is back.
+                    Assert.True(plc.Pump(10, () => { seq.MainSeqExe(); sim.AutoSimExe(); return plc.Ctl("GET D 100") == "1234"; }));
+                }
+            }
+            finally {
+                Directory.Delete(dir, true);
+            }
+        }
+
         // A MainForm whose EnvSet points at a running stand-in, reading D/DM 100..101.
         class Plc : IDisposable
         {

@@ -664,15 +664,14 @@ namespace PltSim
             int    iPnt;
 
             strSendText ="";
-            // Entries with type 0 (deleted or never used) are skipped; those after them are still written.
+            // Every slot is written, an empty one (type 0) as "0,0,", so that the blocks after it
+            // keep their slots (sBlkSeqNmb) when the file is read back. Lines end in CR LF: after a
+            // comma GetStringUnit skips a bare LF, which would lose the empty file name.
             for (iPnt = 0; iPnt < 50; iPnt++)
             {
-                if (CDataBase.CtrlAdmin[iPnt].sCtrlBlkType == 0)
-                {   continue;
-                }
                 strSendText = strSendText + CDataBase.CtrlAdmin[iPnt].sCtrlBlkType.ToString() + "," +
                                             CDataBase.CtrlAdmin[iPnt].sCtrlNmbInBlck.ToString() + "," +
-                                            CDataBase.CtrlAdmin[iPnt].strCtrlBlkFile + "\n";
+                                            CDataBase.CtrlAdmin[iPnt].strCtrlBlkFile + "\r\n";
             }
             return strSendText;
         }

@@ -164,6 +164,22 @@ namespace PltSim.Tests
 			Assert.Equal("Pump", ((INNER_DEV_ITM[])Field(edit, "InnerDevDspBuff"))[3].strInnDevName);
 		}
 
+		// Presses the editor's 保存 button, whose check must refuse the rows with its message.
+		static void Refused(Form edit, string strClick)
+		{
+			Assert.Equal("属性が設定されていません。", TestPlant.Answer(() => Invoke(edit, strClick, null, EventArgs.Empty)));
+		}
+
+		// A row that never got an attribute holds null: each editor refuses it and writes nothing.
+		[Fact]
+		public void RowWithoutAttributeIsRefused()
+		{
+			Assert.Null(SaveAndReopen<BitIn_DefForm>("BitInButton", f => { Bits(f.DigitalInputBuf, 1, "10."); f.DigitalInputBuf[0].strProperty = null; Refused(f, "BitInSaveButton_Click"); }).DigitalInputBuf[0].strDgDevNmb);
+			Assert.Null(SaveAndReopen<BitOutDefForm>("BitOutButton", f => { Bits(f.DigitalOutputBuf, 1, "100."); f.DigitalOutputBuf[0].strProperty = null; Refused(f, "BitOutSaveButton_Click"); }).DigitalOutputBuf[0].strDgDevNmb);
+			Assert.Null(SaveAndReopen<DataIn_DefForm>("DataInButton", f => { Words(f.AnalogInputBuf, 1, "20"); f.AnalogInputBuf[0].strProperty = null; Refused(f, "Save_Button_Click"); }).AnalogInputBuf[0].strAngDevNmb);
+			Assert.Null(SaveAndReopen<DataOutDefForm>("DataOutButton", f => { Words(f.AnalogOutputBuf, 1, "30"); f.AnalogOutputBuf[0].strProperty = null; Refused(f, "Save_Button_Click"); }).AnalogOutputBuf[0].strAngDevNmb);
+		}
+
 		[Fact]
 		public void TrialRefusesTheFiftyFirstRow()
 		{

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace PltSim.Tests
 {
-    // The trial's record, kept by MainForm in the registry (Software\Mirinia) and by CComFunc in
+    // The trial's record, kept by MainForm in the registry (its key under HKCU) and by CComFunc in
     // ProjInfo.dat: the licence ID in ヘルプ, the 60-day rule at start and the exit time saved by 終了.
     public class TrialTests
     {

@@ -45,7 +45,7 @@ namespace PltSim.Tests
             ((Button)list.Controls.Find(button, true)[0]).PerformClick();
         }
 
-        static void Close(Mogi_ListForm list, MainForm main, CComFunc com)
+        internal static void Close(Mogi_ListForm list, MainForm main, CComFunc com)
         {
             list.Close();
             main.Dispose();

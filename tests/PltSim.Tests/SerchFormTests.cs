@@ -40,9 +40,7 @@ namespace PltSim.Tests
                 Assert.True(form.Visible);          // open for the next press
             }
             finally {
-                list.Close();
-                main.Dispose();
-                System.IO.Directory.Delete(com.strProjDirCom, true);
+                Mogi_ListFormTests.Close(list, main, com);
             }
         }
 
@@ -61,9 +59,7 @@ namespace PltSim.Tests
                 Assert.False(TestPlant.Get<bool>(editor, "bSrchForm"));    // the search form closed
             }
             finally {
-                list.Close();
-                main.Dispose();
-                System.IO.Directory.Delete(com.strProjDirCom, true);
+                Mogi_ListFormTests.Close(list, main, com);
             }
         }
     }

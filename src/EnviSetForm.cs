@@ -1277,8 +1277,8 @@ namespace PltSim
         private void Kisyu_ComboBox_TextChanged(object sender, EventArgs e)
         {
             // Each model fixes the link type. The other radio button is disabled, and
-            // EnvSet.iComiType and the form's iComiType (which EnvSetSave stores) are overwritten. Omron model 0 is Ethernet only, and every
-            // other Omron model is serial only.
+            // EnvSet.iComiType and the form's iComiType (which EnvSetSave stores) are overwritten.
+            // Omron model 0 is Ethernet only, and every other Omron model is serial only.
             if (OMRON_Rbutton.Checked == true)
             {
                 if(Kisyu_ComboBox.SelectedIndex == 0)

@@ -77,13 +77,7 @@ namespace PltSim.Tests
             MainForm main = TestPlant.Make();
             CtrlCentForm cc = Open(main);
             Pick(cc, "BitInGridView_C");
-            bool boxShown = false;
-            Timer timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) => { foreach (Form m in Application.OpenForms) { if (m.Modal) { boxShown = true; timer.Stop(); m.Close(); break; } } };
-            timer.Start();
-            TestPlant.Call(TestPlant.Get<CtrlCentPaletteForm>(cc, "CtrlPalett"), "CcIoListDataGridViewEx_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0));
-            timer.Stop();
-            Assert.True(boxShown);
+            Assert.NotNull(TestPlant.Answer(() => TestPlant.Call(TestPlant.Get<CtrlCentPaletteForm>(cc, "CtrlPalett"), "CcIoListDataGridViewEx_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0))));
             Assert.Equal(1, TestPlant.Get<DataGridView>(cc, "BitInGridView_C").Rows.Count);
             cc.Dispose();               // put away without saving the list
             main.Dispose();

@@ -24,11 +24,7 @@ namespace PltSim.Tests
         // Presses 設定, answering the message box it shows, and reads EnvSet.csv back.
         static void Save(EnviSetForm form, CComFunc comfunc)
         {
-            Timer timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) => { foreach (Form m in Application.OpenForms) { if (m.Modal) { m.Close(); break; } } };
-            timer.Start();
-            TestPlant.Call(form, "ComSetButton_Click", null, EventArgs.Empty);
-            timer.Stop();
+            TestPlant.Answer(() => TestPlant.Call(form, "ComSetButton_Click", null, EventArgs.Empty));
             Array.Clear(CComFunc.EnvSet.iOmronLanPalam, 0, 7);     // what the reader's own clearing leaves
             CComFunc.EnvSet.strIpAdr = "";
             Assert.True(comfunc.EnvSetFileRead());

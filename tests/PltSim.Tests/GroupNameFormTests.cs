@@ -18,11 +18,7 @@ namespace PltSim.Tests
             for (int i = 0; i < 8; i++) {
                 TestPlant.Get<TextBox>(grp, "GroupTextBox" + (i + 1)).Text = i < names.Length ? names[i] : "";
             }
-            Timer timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) => { foreach (Form m in Application.OpenForms) { if (m.Modal) { m.Close(); break; } } };
-            timer.Start();
-            TestPlant.Call(grp, "GroupSetButton_Click", null, EventArgs.Empty);
-            timer.Stop();
+            TestPlant.Answer(() => TestPlant.Call(grp, "GroupSetButton_Click", null, EventArgs.Empty));
             grp.Dispose();
         }
 

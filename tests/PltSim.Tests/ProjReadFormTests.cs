@@ -51,11 +51,7 @@ namespace PltSim.Tests
                 ProjReadForm read = new ProjReadForm(main, comfunc);
                 read.Show();
                 TestPlant.Call(read, "ProjListDataGridViewEx_CellClick", null, new DataGridViewCellEventArgs(0, 1));
-                Timer timer = new Timer { Interval = 200 };
-                timer.Tick += (s, e) => { foreach (Form m in Application.OpenForms) { if (m.Modal) { m.Close(); break; } } };
-                timer.Start();
-                TestPlant.Get<Button>(read, "ReadButton").PerformClick();
-                timer.Stop();
+                TestPlant.Answer(() => TestPlant.Get<Button>(read, "ReadButton").PerformClick());
 
                 Assert.Contains("ReadBack", main.Text);
                 Assert.Equal("Line1", CDataBase.strPlantGrpName[0]);

@@ -19,8 +19,9 @@ namespace PltSim.Tests
             return o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
         }
 
-        // Runs a press that shows a message box (Mono's modal MessageBoxForm), answers it with its
-        // default button (OK) from a timer, and returns its text, or null when no box came up.
+        // Runs a press that shows a message box (Mono's modal MessageBoxForm), answers it and any
+        // that follow with the default button (OK) from a timer, and returns the first one's text,
+        // or null when no box came up.
         public static string Answer(Action press)
         {
             string text = null;
@@ -28,8 +29,9 @@ namespace PltSim.Tests
             timer.Tick += (s, e) => {
                 foreach (Form f in Application.OpenForms) {
                     if (f.GetType().Name == "MessageBoxForm") {
-                        timer.Stop();
-                        text = Get<string>(f, "msgbox_text");
+                        if (text == null) {
+                            text = Get<string>(f, "msgbox_text");
+                        }
                         ((IButtonControl)f.AcceptButton).PerformClick();
                         return;
                     }

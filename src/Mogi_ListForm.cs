@@ -1004,6 +1004,7 @@ int iStartC;
                 case 1 :
                 case 2 :
                 case 10 :
+                case 11 :
                 case 6 :
                 case 7 :
                 case 8 :

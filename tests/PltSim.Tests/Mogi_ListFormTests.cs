@@ -20,18 +20,24 @@ namespace PltSim.Tests
             for (int i = 0; i < iPages; i++) {
                 CDataBase.MainActDataSim[i].bDef = true;
                 CDataBase.MainActDataSim[i].strSim_Name = "動作" + (i + 1);
-                ACT_DATA_EMT[] emt = CDataBase.MainActDataSim[i].ActDataLine[0].ActDataEmt;
-                emt[1].iCol = 1;
-                emt[1].iActImage = 18;
-                emt[1].sKind = 1;
-                emt[1].sActComd = (short)CCommDef.ACT_COMD.CMD_IN;
-                Array.Copy(new[] { 1, 0, 1, 1, 3 }, emt[1].iActOpeData, 5);
+                Put(i, 1, 18, CCommDef.ACT_COMD.CMD_IN, 1, 0, 1, 1, 3);
                 com.ActDefFileMakeSave(i);
             }
             Mogi_ListForm list = new Mogi_ListForm(null, TestPlant.Get<CActPaint>(main, "ActPaintMain"), com, null, TestPlant.Get<CAutoSim>(main, "AutoSim"), main);
             list.Show();
             list.Mogi_ListFormInit();
             return list;
+        }
+
+        // Puts an element, with its image and operand data, in row 1 of a page.
+        internal static void Put(int iPage, int iCol, int iImage, CCommDef.ACT_COMD cmd, params int[] data)
+        {
+            ACT_DATA_EMT[] emt = CDataBase.MainActDataSim[iPage].ActDataLine[0].ActDataEmt;
+            emt[iCol].iCol = iCol;
+            emt[iCol].iActImage = iImage;
+            emt[iCol].sKind = 1;
+            emt[iCol].sActComd = (short)cmd;
+            Array.Copy(data, emt[iCol].iActOpeData, data.Length);
         }
 
         // Clicks a page's row in the list.

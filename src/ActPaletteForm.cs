@@ -1378,11 +1378,11 @@ namespace PltSim
                         CtrlListAct[Cnt2].sCtrlNmbInBlck= CDataBase.CtrlAdmin[Cnt].sCtrlNmbInBlck;
                         break;
                     case 4:			//「4：増減要素」であったら
-                        break;
+                    default:
+                        continue;
                 }
-                // Cnt2 advances for every nonzero type, including type 4 and unlisted types, which
-                // leave their entry blank. CtrlBlckListDsp stops at the first blank name, so any
-                // rows after such an entry are never shown.
+                // Cnt2 advances only for tank and shift-register blocks, so the list stays packed
+                // for CtrlBlckListDsp, which stops at the first blank name.
                 Cnt2++;
             }
         }

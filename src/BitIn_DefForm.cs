@@ -47,8 +47,8 @@ namespace PltSim
         /// </summary>
         private bool bNowLine;
         /// <summary>
-        /// Set by any click, paste, insert or delete. While true, a change of device kind does not
-        /// reload the grid, and closing the form asks before discarding edits.
+        /// Set by any click, paste, insert or delete. While true, a change of device kind warns
+        /// before reloading the grid, and closing the form asks before discarding edits.
         /// </summary>
         private bool bEdit;
         public bool bPrptyDsp;
@@ -429,13 +429,13 @@ namespace PltSim
         }
         /// <summary>
         /// Switching kind discards the buffer and reloads from the database. An edit in progress
-        /// blocks the reload, so unsaved rows are not lost silently.
+        /// is warned about before the reload, so unsaved rows are not lost silently.
         /// </summary>
         void MemKindComboBox_TextChanged(Object sender, EventArgs e)
         {
             if (bEdit)
             {
-                return;
+                MemKindComboBox_Click(sender, e);
             }
 
             int iDevKndNmb;
@@ -819,6 +819,10 @@ namespace PltSim
 
             if (e.KeyCode == Keys.Return)
             {
+                if (BitIn_GridViewEx.CurrentCell == null)
+                {
+                    return;
+                }
 
                 iSelectSell_Col = BitIn_GridViewEx.CurrentCell.ColumnIndex;
                 iSelectSell_Row = BitIn_GridViewEx.CurrentCell.RowIndex;
@@ -862,8 +866,15 @@ namespace PltSim
                                 break;
                             case 3:
                                 DigitalInputBuf[iSelectSell_Row].sGrpNmb = DigitalInputBuf[iSelectSell_Row - 1].sGrpNmb;
-                                // Assumes the row above has a group; group numbers are 1-based.
-                                BitIn_GridViewEx[3, iSelectSell_Row].Value = CDataBase.strPlantGrpName[DigitalInputBuf[iSelectSell_Row].sGrpNmb - 1];
+                                // Group numbers are 1-based; 0 means no group and shows an empty name.
+                                if (DigitalInputBuf[iSelectSell_Row].sGrpNmb > 0)
+                                {
+                                    BitIn_GridViewEx[3, iSelectSell_Row].Value = CDataBase.strPlantGrpName[DigitalInputBuf[iSelectSell_Row].sGrpNmb - 1];
+                                }
+                                else
+                                {
+                                    BitIn_GridViewEx[3, iSelectSell_Row].Value = "";
+                                }
                                 break;
                             case 4:
                                 DigitalInputBuf[iSelectSell_Row].strProperty = DigitalInputBuf[iSelectSell_Row - 1].strProperty;
@@ -1022,7 +1033,7 @@ namespace PltSim
             if ((iLoop > iSelectSell_Row) && (iLoop > 1))
             {
                 iNextNmb = iLoop + iCopyLine;
-                if (bNowLine)
+                if (bNowLine || (DigitalInputBuf[iSelectSell_Row].sDevKnd != 0))
                 {
                     // When the selected row is overwritten, one less slot is needed.
                     iNextNmb--;
@@ -1178,17 +1189,17 @@ namespace PltSim
             }
             else
             {
-                if (BitIn_GridViewEx[0, iSelectSell_Row - 1].Value.ToString() == "")
+                if (Convert.ToString(BitIn_GridViewEx[0, iSelectSell_Row - 1].Value) == "")
                 {
                     MessageBox.Show("上の行のアドレスを設定してください。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return false;
                 }
-                if (BitIn_GridViewEx[3, iSelectSell_Row - 1].Value.ToString() == "")
+                if (Convert.ToString(BitIn_GridViewEx[3, iSelectSell_Row - 1].Value) == "")
                 {
                     MessageBox.Show("上の行のグループを設定してください。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return false;
                 }
-                if (BitIn_GridViewEx[4, iSelectSell_Row - 1].Value.ToString() == "")
+                if (Convert.ToString(BitIn_GridViewEx[4, iSelectSell_Row - 1].Value) == "")
                 {
                     MessageBox.Show("上の行の属性を設定してください。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return false;
@@ -1452,6 +1463,10 @@ namespace PltSim
                             }
                         }
                     }
+                    if (!bRet)
+                    {
+                        break;
+                    }
                 }
             }
 
@@ -1481,7 +1496,7 @@ namespace PltSim
             {
                 for (i = 0; i < DG_IN_MAX; i++)
                 {
-                    if ((DigitalInputBuf[i].strDigitalName != "" && DigitalInputBuf[i].strDigitalName != null) && (DigitalInputBuf[i].strDigitalName.Contains(",")))
+                    if (((DigitalInputBuf[i].strDigitalName != "" && DigitalInputBuf[i].strDigitalName != null) && (DigitalInputBuf[i].strDigitalName.Contains(","))) || (DigitalInputBuf[i].strDgTagName != null && DigitalInputBuf[i].strDgTagName.Contains(",")))
                     {
                         MessageBox.Show("アドレス(" +  DigitalInputBuf[i].strDgDevNmb + ")に、使用できない文字カンマ( , )が使用されています。" , "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         bRet = false;

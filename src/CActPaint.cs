@@ -771,6 +771,10 @@ namespace PltSim
             int iSx, iSy;
             for (int j = 0; j < iLineMax; j++)//行数　ｱｸｼｮﾝﾏｽ数分ﾙｰﾌﾟ
             {
+                if (iCt + 1 >= PAINT_QTY)
+                {
+                    break;
+                }
                 iSx = 50;
                 iSy = 25 + 85 * j;
 
@@ -785,6 +789,10 @@ namespace PltSim
                 {
                     if (AryActData[j].ActDataEmt[i].iActImage != 0)
                     {
+                        if (iCt + 5 >= PAINT_QTY)
+                        {
+                            break;
+                        }
                         // The element's iCol is 1-based. Odd values are action columns and even
                         // values are link columns. Example: iCol 4 gives iHurui 1 and iAmari 1, so
                         // x = 200 + 200 + 150 = 550, the start of the second link column.
@@ -853,8 +861,8 @@ namespace PltSim
                 }
             }
 
-            // PAINT_QTY limits the total. Nothing checks iCt, so too many elements run past the
-            // end of the array.
+            // PAINT_QTY limits the total. Entries that would not fit, with room left for this
+            // end marker, are not added.
             PaintData[iCt].usKind = 0;
             iPaintDataPt = iCt;
 

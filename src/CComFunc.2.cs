@@ -8,6 +8,7 @@ namespace PltSim
     	using System.Runtime.InteropServices;
 
 using System.Collections.Generic;
+using System.Globalization;
 
 
 
@@ -674,7 +675,7 @@ using System.Collections.Generic;
 			    // the arrays are not overrun.
 			    if (strGetLin == "&OUT/IN" || i >= NO_FILE_QTY) break;
 
-				if (strGetLin[0] == '&')
+				if (strGetLin != "" && strGetLin[0] == '&')
 				{
 			        string strRemvLin = strGetLin.Remove(0,1);
 					if (strRemvLin == "0") 
@@ -713,7 +714,7 @@ using System.Collections.Generic;
 					}
 				    // Tokens that do not start with '[' still use up one of the element slots for
 				    // this line.
-				    if (strGetLin3[0] != '[') continue;
+				    if (strGetLin3 == "" || strGetLin3[0] != '[') continue;
 
 				    if (strGetLin3 == strKakoCdLineFlg)  // リスト終端コード文字列と一致したら終了
 				    {
@@ -852,7 +853,7 @@ using System.Collections.Generic;
 						{
 							return;
 						}
-					    ActDataSimRef.ActDataLine[i].ActDataEmt[j].dConstA = Convert.ToDouble(strGetLin3);
+					    ActDataSimRef.ActDataLine[i].ActDataEmt[j].dConstA = Convert.ToDouble(strGetLin3, CultureInfo.InvariantCulture);
 				    }
 				    else if (sCdCdKind == 6 || sCdCdKind == 7)  // アナログ値計算モニタ＆ライン Dual = 1 
 				    {
@@ -889,14 +890,14 @@ using System.Collections.Generic;
 						{
 							return;
 						}
-					    ActDataSimRef.ActDataLine[i].ActDataEmt[j].dConstA = Convert.ToDouble(strGetLin3);
+					    ActDataSimRef.ActDataLine[i].ActDataEmt[j].dConstA = Convert.ToDouble(strGetLin3, CultureInfo.InvariantCulture);
 
 						strGetLin3 = GetStringUnit(strReadText, iTextBufSize);
 						if (iChrPnt > iTextBufSize)
 						{
 							return;
 						}
-					    ActDataSimRef.ActDataLine[i].ActDataEmt[j].dConstB = Convert.ToDouble(strGetLin3);
+					    ActDataSimRef.ActDataLine[i].ActDataEmt[j].dConstB = Convert.ToDouble(strGetLin3, CultureInfo.InvariantCulture);
 
 					    for (k = 0; k < iCode; k++)
 					    {

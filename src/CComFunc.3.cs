@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
@@ -75,7 +76,7 @@ namespace PltSim
                     break;
                 // This is the per-line flag token. Writers emit "&0" or "&1", and any text other
                 // than "0" after the '&' counts as set.
-                if (strReadUnit[0] == '&')
+                if (strReadUnit != "" && strReadUnit[0] == '&')
                 {
                     strCmp = strReadUnit.Remove(0, 1);
                     if (strCmp == "0")
@@ -102,7 +103,7 @@ namespace PltSim
                     // Only tokens that begin with '[' are handled, and other tokens are passed
                     // over. The line-end string is compared only inside this branch, so it is
                     // recognised only if it also begins with '['.
-                    if(strReadUnit[0] == '[')
+                    if(strReadUnit != "" && strReadUnit[0] == '[')
                     {
                         if (strReadUnit == strLineEnd)
                             break;
@@ -130,7 +131,7 @@ namespace PltSim
                             ActDataSimRef.ActDataLine[i].ActDataEmt[iS].sKind = Convert.ToInt16(strReadUnit);
                             strReadUnit = GetStringUnit(strReadText, n);
                             if (iChrPnt > n) return;
-                            ActDataSimRef.ActDataLine[i].ActDataEmt[iS].dConstA = (double)Convert.ToDouble(strReadUnit);
+                            ActDataSimRef.ActDataLine[i].ActDataEmt[iS].dConstA = Convert.ToDouble(strReadUnit, CultureInfo.InvariantCulture);
                         }
                         else
                         {
@@ -180,7 +181,7 @@ namespace PltSim
                             else if (iS == 2)
                                 ActDataSimRef.PlcOutDev[i].iDevBit = Convert.ToInt32(strReadUnit);
                             else if (iS == 3)
-                                ActDataSimRef.PlcOutDev[i].strIoName = strReadUnit;
+                                ActDataSimRef.PlcOutDev[i].strIoName = (strReadUnit == "_") ? "" : strReadUnit;
                             else if (iS == 4)
                             {
                                 // "_" is the placeholder the writers use for an empty string, so
@@ -209,7 +210,7 @@ namespace PltSim
                             else if (iS == 2)
                                 ActDataSimRef.PlcInDev[i].iDevBit = Convert.ToInt32(strReadUnit);
                             else if (iS == 3)
-                                ActDataSimRef.PlcInDev[i].strIoName = strReadUnit;
+                                ActDataSimRef.PlcInDev[i].strIoName = (strReadUnit == "_") ? "" : strReadUnit;
                             else if (iS == 4)
                             {
                                 if (strReadUnit == "_")

@@ -350,7 +350,7 @@ namespace PltSim
                 }
                 else {
                     if (iDevBit == 0) {
-                        if (EnvSet.iTypeNmb == 2 || EnvSet.iTypeNmb == 1) {
+                        if (Kind != 5 && (EnvSet.iTypeNmb == 2 || EnvSet.iTypeNmb == 1)) {
                             --iDevNmb;
                             iDevBit = 7;
                         }
@@ -382,9 +382,13 @@ namespace PltSim
 
             XchgDevStringToInt(strAngDevNmb, out Kind, out iDevNmb, out iDummy);
             --iDevNmb;
-            // Always written in decimal and not bounded below, so the kind 6 hex form used by
-            // WordDevNmbInc is not kept here.
-            strNextDev = GetDevTopChar(Kind) + iDevNmb.ToString();
+            // Not bounded below; kind 6 for maker 2 keeps the hex form used by WordDevNmbInc.
+            if (Kind == 6 && EnvSet.iPlcMaker == 2) { // メーカー種別2のデバイス種別6だけ16進数
+                strNextDev = GetDevTopChar(Kind) + iDevNmb.ToString("X3");
+            }
+            else {
+                strNextDev = GetDevTopChar(Kind) + iDevNmb.ToString();
+            }
         }
 
         // ------------------------------------------------------------------
@@ -1436,10 +1440,11 @@ namespace PltSim
                 if(BlkWork[i].bUse == false){
                     continue;   // 未使用ブロックは飛ばす
                 }
-                // When several blocks are split only the last result is returned, so an earlier
-                // failure can be hidden by a later success.
+                // When several blocks are split, any failed split makes the result false.
                 if (BlkWork[i].iEndDevNmb - BlkWork[i].iTopDevNmb > iMaxBlkLen) {
-                    bRetOk = ComiBlk_Parti(i, iMaxBlkLen);
+                    if (!ComiBlk_Parti(i, iMaxBlkLen)) {
+                        bRetOk = false;
+                    }
                 }
             }
             return bRetOk;

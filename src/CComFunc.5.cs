@@ -53,10 +53,10 @@ namespace PltSim
                 BlkWork[iBk].iEndDevNmb = BlkWork[iBk].iTopDevNmb + iHalfLen;        //上位ブロック先頭 + 長さ
                 BlkWork[iEd].iTopDevNmb = BlkWork[iBk].iEndDevNmb + 1;               //下位ブロック先頭
             }
-            else if (iQuarterLen <= iMaxLen)
+            else if (iQuarterLen <= iMaxLen && iEd + 1 < 80 && !BlkWork[iEd + 1].bUse)
             {//３分の１で分割
-                // A three-way split fills slot iEd+1 as well, yet only iEd was checked to be
-                // unused. Slot iEd+1 is written without that check and can be past the 80 slots.
+                // A three-way split fills slot iEd+1 as well, so it is taken only when that slot
+                // lies within the 80 slots and is unused.
                 BlkWork[iEd] = BlkWork[iBk];
                 BlkWork[iEd + 1] = BlkWork[iBk];
                 // Example with Top 0, End 99 and a third of 33: the blocks become 0 to 33, 34 to

@@ -480,10 +480,10 @@ namespace PltSim
 				else
 				{
 					//	２折れ線タイプ
-					TankEmt.dDwnA1 = (dDdY[2] - dDdY[1]) / ((double)iDdX[1] - (double)iDdX[0]);
+					TankEmt.dDwnA1 = (dDdY[2] - dDdY[1]) / ((double)iDdX[2] - (double)iDdX[1]);
 					TankEmt.dDwnB1 = 0;
-					TankEmt.dDwnA2 = (dDdY[1] - dDdY[0]) / ((double)iDdX[2] - (double)iDdX[1]);
-					TankEmt.dDwnB2 = dDdY[1] - ((double)iDdX[2] - (double)iDdX[1]) * TankEmt.dDwnA2;
+					TankEmt.dDwnA2 = (dDdY[1] - dDdY[0]) / ((double)iDdX[1] - (double)iDdX[0]);
+					TankEmt.dDwnB2 = dDdY[1] - ((double)iDdX[1] - (double)iDdX[0]) * TankEmt.dDwnA2;
 				}
 			}
 		}

@@ -46,7 +46,7 @@ namespace PltSim
 			Array.Clear(ComiBuff, 0, COMI_BUF_LEN);
 
 			//--- 通信書込み領域準備
-			SndDev = new WRT_DEV[WRT_DEV_LEN];
+			SndDev = new WRT_DEV[WRT_DEV_LEN + 1];
 			Array.Clear(SndDev, 0, WRT_DEV_LEN);
 			iWrtPoint = iReadPoint = 0;
 			iSdDevWritePt = iSdDevReadPt = 0;
@@ -270,7 +270,7 @@ namespace PltSim
 			if ((iOutEndAdr > ComiDef[ii].iStartDevAdr) && (iOutEndAdr < ComiDef[ii].iEndDevAdr)) { iEndAdr = ComiDef[ii].iEndDevAdr; } else { iEndAdr = iOutEndAdr; }
 
 			//--- 次回のポインタを入れておく
-			if (((iStrAdr > ComiDef[ii].iStartDevAdr) && (iStrAdr < ComiDef[ii].iEndDevAdr)) || ((iEndAdr > ComiDef[ii].iStartDevAdr) && (iEndAdr < ComiDef[ii].iEndDevAdr)))
+			if (((iOutStrAdr > ComiDef[ii].iStartDevAdr) && (iOutStrAdr < ComiDef[ii].iEndDevAdr)) || ((iOutEndAdr > ComiDef[ii].iStartDevAdr) && (iOutEndAdr < ComiDef[ii].iEndDevAdr)))
 			{
 				iPt = ii;
 				return;
@@ -365,6 +365,7 @@ namespace PltSim
 			//--- 要求は3種類である 1:書込み 2:書込み(書込回数不定) 3:読出し
 			//--- 要求のセットは書込みコマンド
 			if (ComiBuff[iWrtPoint].iComiComnd != 0) return;
+			if ((iCmd == 2) && (ComiBuff[(iWrtPoint + 1) % COMI_BUF_LEN].iComiComnd != 0)) return;
 
 			// The slot is still filled if the reader did not catch up during the wait; then the
 			// request is dropped without notice.
@@ -384,11 +385,12 @@ namespace PltSim
 				for (ii = 0; ii < iWrtDevLen; ii++)
 				{
 					if (WrtDevPt[ii].sDevKnd == -1) break;
+					if ((iSdDevWritePt + 1) % SndDev.Length == iSdDevReadPt) break;
 					SndDev[iSdDevWritePt] = WrtDevPt[ii];
 					iSdDevWritePt++;
-					// SndDev has no full check, so more than iWrtDevLen pending entries overwrite
-					// the oldest unread ones.
-					if (iSdDevWritePt >= iWrtDevLen) iSdDevWritePt = 0;
+					// SndDev keeps one slot empty; entries that do not fit while the ring is full
+					// are not stored.
+					if (iSdDevWritePt >= SndDev.Length) iSdDevWritePt = 0;
 				}
 
 				iWrtPoint++;
@@ -459,7 +461,7 @@ namespace PltSim
 					}
 					WrtDevPt[ii] = SndDev[iSdDevReadPt];
 					iSdDevReadPt++;
-					if (iSdDevReadPt >= iWrtDevLen) iSdDevReadPt = 0;
+					if (iSdDevReadPt >= SndDev.Length) iSdDevReadPt = 0;
 				}
 			}
 

@@ -398,12 +398,13 @@ namespace PltSim
                 Array.Clear(AngOut_Def, 0, 6 * iAngOutDefMax);
             }
             // GROUP_LIST_CAP is 10, which equals the length of each Mc array created in MacoIoDef.
-            // After this clear the default macro devices S1 to V10 are gone until MacoIoDef runs
-            // again.
+            // After this clear MacoIoDef runs again to rebuild the default macro devices S1 to
+            // V10.
             Array.Clear(McDgtIn_Def, 0, GROUP_LIST_CAP);
             Array.Clear(McDgtOut_Def, 0, GROUP_LIST_CAP);
             Array.Clear(McAngIn_Def, 0, GROUP_LIST_CAP);
             Array.Clear(McAngOut_Def, 0, GROUP_LIST_CAP);
+            MacoIoDef();
             // The value 1000 is 2 rows × 500 entries, which is the whole of InnerDev_Def.
             Array.Clear(InnerDev_Def, 0, 1000);
 
@@ -637,12 +638,12 @@ namespace PltSim
                 iMax = iDgtInDevQty[i];
                 for (j = 0; j < iMax; j++)  //種別の数量で分ける
                 {
-                    // A group number of 0 ends the scan for that whole kind, not just for this
-                    // entry. Devices of the same kind after it are not grouped. Values above 8
+                    // A group number of 0 skips only this entry. Devices of the same kind after
+                    // it are still grouped. Values above 8
                     // would index past the 8 rows.
                     if (DgtIn_Def[i, j].sGrpNmb == 0) //グループなしは放棄する⇒００エリアは使用しない
                     {
-                        break;
+                        continue;
                     }
                     // Group numbers start at 1, so group 1 is stored in row 0.
                     k = DgtIn_Def[i, j].sGrpNmb - 1;
@@ -658,7 +659,7 @@ namespace PltSim
                 {
                     if (DgtOut_Def[i, j].sGrpNmb == 0) //グループなしは放棄する⇒００エリアは使用しない
                     {
-                        break;
+                        continue;
                     }
                     k = DgtOut_Def[i, j].sGrpNmb - 1;
                     DgtOut_Grp[k, iNextMeng[k]] = DgtOut_Def[i, j]; //正式名称登録＝グループにエリアを振り分ける
@@ -673,7 +674,7 @@ namespace PltSim
                 {
                     if (AngIn_Def[i, j].sGrpNmb == 0) //グループなしは放棄する⇒００エリアは使用しない
                     {
-                        break;
+                        continue;
                     }
                     k = AngIn_Def[i, j].sGrpNmb - 1;
                     AngIn_Grp[k, iNextMeng[k]] = AngIn_Def[i, j]; //正式名称登録＝グループにエリアを振り分ける
@@ -688,7 +689,7 @@ namespace PltSim
                 {
                     if (AngOut_Def[i, j].sGrpNmb == 0) //グループなしは放棄する⇒００エリアは使用しない
                     {
-                        break;
+                        continue;
                     }
                     k = AngOut_Def[i, j].sGrpNmb - 1;
                     AngOut_Grp[k, iNextMeng[k]] = AngOut_Def[i, j]; //正式名称登録＝グループにエリアを振り分ける

@@ -128,6 +128,7 @@ namespace PltSim
       if ((bLoggingExe != bLoggingExe_Sv) && (!bLoggingExe))
       {
         LoggingDataFileSave();
+        LogData.Clear();
         MainFormLog.LoggingOffDsp();
       }
 
@@ -170,16 +171,18 @@ namespace PltSim
       /* 開始条件指定をしていない場合 */
       if (!CDataBase.LoggingDef.bStartUse)
       {
-        bLoggingExe = true;
         // Restarting recording resets the sample counter, so the 20000 limit applies per run.
-        iLogCount = 0;
+        if (!bLoggingExe)
+          iLogCount = 0;
+        bLoggingExe = true;
         return;
       }
       /* ロギング開始条件が成立した場合 */
       if (Jud_OnCnd())
       {
+        if (!bLoggingExe)
+          iLogCount = 0;
         bLoggingExe = true;
-        iLogCount = 0;
       }
       else
         bLoggingExe = false;

@@ -1,4 +1,5 @@
 #region 使用するネームスペース
+using System.Globalization;
 using System.Windows.Forms;
 #endregion
 
@@ -319,10 +320,10 @@ namespace PltSim
             string sTextData    = SET_VAL_STR + "," + MakeTextPicInfo(ActDataEmtPt) + ",";
 
             // 個別部分
-            sTextData   = sTextData + ActDataEmtPt.dConstA.ToString();
+            sTextData   = sTextData + ActDataEmtPt.dConstA.ToString(CultureInfo.InvariantCulture);
                           
-            // The constant is written with double.ToString() under the current culture. Where the
-            // decimal separator is a comma, the value's text contains a comma too.
+            // The constant is written with the invariant culture, so its decimal separator is
+            // always a period.
             return sTextData;
         }
         #endregion
@@ -479,11 +480,11 @@ namespace PltSim
             sTextData   = sTextData + MakeTextPicInfo(ActDataEmtPt) + ",";
 
             // 個別部分
-            sTextData   = sTextData + ActDataEmtPt.dConstA.ToString() + ","
-                                    + ActDataEmtPt.dConstB.ToString() + ",";
+            sTextData   = sTextData + ActDataEmtPt.dConstA.ToString(CultureInfo.InvariantCulture) + ","
+                                    + ActDataEmtPt.dConstB.ToString(CultureInfo.InvariantCulture) + ",";
 
             // Two constants come first, then nine operands. iActOpeData must hold at least nine
-            // entries. Both constants use culture formatting, as in [SET_VAL].
+            // entries. Both constants use invariant culture formatting, as in [SET_VAL].
             sTextData   = sTextData + ActDataEmtPt.iActOpeData[0].ToString() + ","
                                     + ActDataEmtPt.iActOpeData[1].ToString() + ","
                                     + ActDataEmtPt.iActOpeData[2].ToString() + ","
@@ -515,8 +516,8 @@ namespace PltSim
             sTextData   = sTextData + MakeTextPicInfo(ActDataEmtPt) + ",";
 
             // 個別部分
-            sTextData   = sTextData + ActDataEmtPt.dConstA.ToString() + ","
-                                    + ActDataEmtPt.dConstB.ToString() + ",";
+            sTextData   = sTextData + ActDataEmtPt.dConstA.ToString(CultureInfo.InvariantCulture) + ","
+                                    + ActDataEmtPt.dConstB.ToString(CultureInfo.InvariantCulture) + ",";
             
             // Same order as [A_UP]: constants A and B, then operands 0 to 8.
             sTextData   = sTextData + ActDataEmtPt.iActOpeData[0].ToString() + ","

@@ -543,15 +543,15 @@ namespace PltSim {
         }
 
         /// <summary>
-        /// Only the first two characters of the four-digit hex value are sent. For example, a usVal
-        /// of 1 becomes "0001" and "00" is sent.
+        /// Only the last two characters of the four-digit hex value are sent. For example, a usVal
+        /// of 1 becomes "0001" and "01" is sent.
         /// </summary>
         private void WriteDataSetForBit() {
 
             string sStr = WrtDev[iWrtDevPnt].usVal.ToString("X4");
 
-            cSendBuff[iSendLen] = sStr[0];
-            cSendBuff[iSendLen + 1] = sStr[1];
+            cSendBuff[iSendLen] = sStr[2];
+            cSendBuff[iSendLen + 1] = sStr[3];
 
             iSendLen += 2;
         }

@@ -241,9 +241,10 @@ namespace PltSim
                     SftRegData.usPutOnData[iLp] =       //-- 出力データ移動 -
                                    SftRegData.usPutOnData[iLp - 1];
                 }
-                // Only the occupancy flag of slot 0 is cleared. usPutOnData[0] keeps the last
-                // input data until the next entry overwrites it.
+                // Slot 0 is cleared, both the occupancy flag and usPutOnData[0], until the next
+                // entry sets them.
                 SftRegData.sShiftRegBody[0] = 0;
+                SftRegData.usPutOnData[0] = 0;
                 //-------- 中間部ON ------
                 for (int iLp = 1; iLp < 52; iLp++)
                 {
@@ -308,12 +309,16 @@ namespace PltSim
 
             //-------- 入力時のＲＵＮ状態をチェックし、設定する -------
             sOpeKind = SftRegData.Ari_SwDev[0].sDevKind;
+            if (sOpeKind == 0)
+            {
+                return;
+            }
             iOpeNmb = SftRegData.Ari_SwDev[0].iDevNmb -
                      PlcImgSftReg.iDevTopAdr[sOpeKind - 1];
             usBytBitPat = ComfuncSftReg.usBitPat[SftRegData.Ari_SwDev[0].iDevBit];
             // A negative offset means the entry switch is unconfigured, so input is skipped and
-            // the previous value is not updated. A sDevKind of 0 would already have indexed
-            // iDevTopAdr at -1 before this check.
+            // the previous value is not updated. A sDevKind of 0 is skipped in the same way
+            // before iDevTopAdr is indexed.
             if (iOpeNmb < 0)
             {
                 return;

@@ -60,6 +60,8 @@ namespace PltSim
         //入出力リストグリッドで選択したRowの記憶用
         bool bInPutGridSel;    //true:入力グリッドで選択、false:出力グリッドで選択
         int iGridRowSel;
+        //選択行に対応するデバイスバッファ番号
+        int iGridSlotSel;
 
         int iEditMacroNmb2;
         //挿入-削除選択画面表示
@@ -703,6 +705,10 @@ namespace PltSim
             POPUP_POS o_pop;
             int iBuzai;
             if (e.Button != MouseButtons.Right)
+            {
+                return;
+            }
+            if (iSelRow < 0 || iSelCol < 0)
             {
                 return;
             }
@@ -1378,9 +1384,10 @@ namespace PltSim
                 // Each row fills just the first two columns.
                 if (PlcOutDev[iCnt].strExplant != null && PlcOutDev[iCnt].strExplant != "")
                 {
-                    this.ComInDataGridViewEx.Rows.Add(
+                    int iRowIdx = this.ComInDataGridViewEx.Rows.Add(
                     new Object[] { PlcOutDev[iCnt].strIoName,
                                     PlcOutDev[iCnt].strExplant});
+                    this.ComInDataGridViewEx.Rows[iRowIdx].Tag = iCnt;
                 }
             }
             ComInDataGridViewEx.CurrentCell = null;
@@ -1391,9 +1398,10 @@ namespace PltSim
             {
                 if (PlcInDev[iCnt].strExplant != null && PlcInDev[iCnt].strExplant != "")
                 {
-                    this.ComOutDataGridViewEx.Rows.Add(
+                    int iRowIdx = this.ComOutDataGridViewEx.Rows.Add(
                     new Object[] { PlcInDev[iCnt].strIoName,
                                     PlcInDev[iCnt].strExplant});
+                    this.ComOutDataGridViewEx.Rows[iRowIdx].Tag = iCnt;
                     
                 }
             }
@@ -1619,9 +1627,14 @@ namespace PltSim
         private void ComOutDataGridViewEx_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             ComInDataGridViewEx.CurrentCell = null;
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
             // The row index is stored even on a left click. A later RealIoSet callback from the
             // palette writes to this row.
             iGridRowSel = e.RowIndex;
+            iGridSlotSel = ComOutDataGridViewEx.Rows[iGridRowSel].Tag is int ? (int)ComOutDataGridViewEx.Rows[iGridRowSel].Tag : iGridRowSel;
             //右クリック以外なら終了
             if (e.Button != MouseButtons.Right)
             {
@@ -1633,22 +1646,22 @@ namespace PltSim
 
             // The palette page depends on the device kind of the clicked row. Kinds other than
             // 10–13 open the palette without a page set-up.
-            if (PlcInDev[iGridRowSel].sDevKnd == 10)
+            if (PlcInDev[iGridSlotSel].sDevKnd == 10)
             {
                 //ﾎﾞﾀﾝ・ﾗﾝﾌﾟ入力
                 CcPaletDef.PaletteDspInit(1, 'N');
             }
-            else if (PlcInDev[iGridRowSel].sDevKnd == 11)
+            else if (PlcInDev[iGridSlotSel].sDevKnd == 11)
             {
                 //標示器出力
                 CcPaletDef.PaletteDspInit(0, 'N');
             }
-            else if (PlcInDev[iGridRowSel].sDevKnd == 12)
+            else if (PlcInDev[iGridSlotSel].sDevKnd == 12)
             {
                 //ﾏｸﾛ外部入力
                 CcPaletDef.PaletteDspInit(3, 'N');
             }
-            else if (PlcInDev[iGridRowSel].sDevKnd == 13)
+            else if (PlcInDev[iGridSlotSel].sDevKnd == 13)
             {
                 //ﾏｸﾛ外部出力
                 CcPaletDef.PaletteDspInit(2, 'N');
@@ -1660,7 +1673,12 @@ namespace PltSim
         private void ComInDataGridViewEx_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             ComOutDataGridViewEx.CurrentCell = null;
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
             iGridRowSel = e.RowIndex;
+            iGridSlotSel = ComInDataGridViewEx.Rows[iGridRowSel].Tag is int ? (int)ComInDataGridViewEx.Rows[iGridRowSel].Tag : iGridRowSel;
             //右クリック以外なら終了
             if (e.Button != MouseButtons.Right)
             {
@@ -1670,22 +1688,22 @@ namespace PltSim
             CcPaletDef = new CtrlCentPaletteForm(ComFuncActCom, null, this, null, null, null, null, null);
             CcPaletDef.Show();
 
-            if (PlcOutDev[iGridRowSel].sDevKnd == 10)
+            if (PlcOutDev[iGridSlotSel].sDevKnd == 10)
             {
                 //ﾎﾞﾀﾝ・ﾗﾝﾌﾟ入力
                 CcPaletDef.PaletteDspInit(1, 'N');
             }
-            else if (PlcOutDev[iGridRowSel].sDevKnd == 11)
+            else if (PlcOutDev[iGridSlotSel].sDevKnd == 11)
             {
                 //標示器出力
                 CcPaletDef.PaletteDspInit(0, 'N');
             }
-            else if (PlcOutDev[iGridRowSel].sDevKnd == 12)
+            else if (PlcOutDev[iGridSlotSel].sDevKnd == 12)
             {
                 //ﾏｸﾛ外部入力
                 CcPaletDef.PaletteDspInit(3, 'N');
             }
-            else if (PlcOutDev[iGridRowSel].sDevKnd == 13)
+            else if (PlcOutDev[iGridSlotSel].sDevKnd == 13)
             {
                 //ﾏｸﾛ外部出力
                 CcPaletDef.PaletteDspInit(2, 'N');
@@ -1703,11 +1721,11 @@ namespace PltSim
             if (bInPutGridSel == false)
             {
                 //出力(PLCの入力)リストを更新
-                PlcOutDev[iGridRowSel].strDevNmbReal = strDevNmb;
-                PlcOutDev[iGridRowSel].strIoNameReal = strIoName;
-                PlcOutDev[iGridRowSel].sDevKndReal = sDevKnd;
-                PlcOutDev[iGridRowSel].iDevNmbReal = iDevNmb;
-                PlcOutDev[iGridRowSel].iDevBitReal = iDevBit;
+                PlcOutDev[iGridSlotSel].strDevNmbReal = strDevNmb;
+                PlcOutDev[iGridSlotSel].strIoNameReal = strIoName;
+                PlcOutDev[iGridSlotSel].sDevKndReal = sDevKnd;
+                PlcOutDev[iGridSlotSel].iDevNmbReal = iDevNmb;
+                PlcOutDev[iGridSlotSel].iDevBitReal = iDevBit;
                 ComInDataGridViewEx[2, iGridRowSel].Value = strDevNmb;
                 ComInDataGridViewEx[3, iGridRowSel].Value = strIoName;
                 if (Dousa_TextBox.Text == "" || Dousa_TextBox.Text == null)
@@ -1717,11 +1735,11 @@ namespace PltSim
             }
             else
             {
-                PlcInDev[iGridRowSel].strDevNmbReal = strDevNmb;
-                PlcInDev[iGridRowSel].strIoNameReal = strIoName;
-                PlcInDev[iGridRowSel].sDevKndReal = sDevKnd;
-                PlcInDev[iGridRowSel].iDevNmbReal = iDevNmb;
-                PlcInDev[iGridRowSel].iDevBitReal = iDevBit;
+                PlcInDev[iGridSlotSel].strDevNmbReal = strDevNmb;
+                PlcInDev[iGridSlotSel].strIoNameReal = strIoName;
+                PlcInDev[iGridSlotSel].sDevKndReal = sDevKnd;
+                PlcInDev[iGridSlotSel].iDevNmbReal = iDevNmb;
+                PlcInDev[iGridSlotSel].iDevBitReal = iDevBit;
                 ComOutDataGridViewEx[2, iGridRowSel].Value = strDevNmb;
                 ComOutDataGridViewEx[3, iGridRowSel].Value = strIoName;
 
@@ -2090,6 +2108,7 @@ namespace PltSim
                 {
                     //バッファ上は消去しておく
                     ComActData_Sub[iRow].ActDataEmt[iCol].iActImage = 0;
+                    ComActData_Sub[iRow].ActDataEmt[iCol].sActComd = 0;
                     ActPaintDef.ActCellErase(iCol, iRow, 'M', 0);
                 }
             }
@@ -2417,9 +2436,9 @@ namespace PltSim
             // keep whatever was shifted out of them, and they count as empty because iActImage is
             // 0.
             ComActData_Sub[iSelRow].ActDataEmt[iSelCol].iActImage = 0;
-            ComActData_Sub[iSelRow].ActDataEmt[iSelCol + 1].iActImage = 0;
+            if (iSelCol + 1 < 20) ComActData_Sub[iSelRow].ActDataEmt[iSelCol + 1].iActImage = 0;
             ComActData_Sub[iSelRow].ActDataEmt[iSelCol].sActComd = 0;
-            ComActData_Sub[iSelRow].ActDataEmt[iSelCol + 1].sActComd = 0;
+            if (iSelCol + 1 < 20) ComActData_Sub[iSelRow].ActDataEmt[iSelCol + 1].sActComd = 0;
 
             //動作マクロ表示バッファの取得
             Graphics g = ComActPictureBox.CreateGraphics();
@@ -2492,6 +2511,7 @@ namespace PltSim
                 }
             }
             //選択行を消去
+            ComActData_Sub[iSelRow].ActComment.strComme = "";
             for (iCol = 0; iCol < iCols; iCol++)
             {
                 ComActData_Sub[iSelRow].ActDataEmt[iCol].iActImage = 0;

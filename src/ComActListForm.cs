@@ -424,7 +424,25 @@ namespace PltSim
             MacroDefDataLst[this.iEditMacroNmb].strSim_Explant = "";  
            
             //動作マクロの初期化
-            Array.Clear(MacroDefDataLst[iEditMacroNmb].ActDataLine, 0, 100);
+            for (int j = 0; j < MacroDefDataLst[iEditMacroNmb].ActDataLine.Length; j++)
+            {
+                MacroDefDataLst[iEditMacroNmb].ActDataLine[j].ActComment.iRow = 0;
+                MacroDefDataLst[iEditMacroNmb].ActDataLine[j].ActComment.strComme = "";
+                MacroDefDataLst[iEditMacroNmb].ActDataLine[j].ActComment.bMukou = false;
+                for (int m = 0; m < MacroDefDataLst[iEditMacroNmb].ActDataLine[j].ActDataEmt.Length; m++)
+                {
+                    MacroDefDataLst[iEditMacroNmb].ActDataLine[j].ActDataEmt[m].iCol = 0;
+                    MacroDefDataLst[iEditMacroNmb].ActDataLine[j].ActDataEmt[m].iRow = 0;
+                    MacroDefDataLst[iEditMacroNmb].ActDataLine[j].ActDataEmt[m].iActImage = 0;
+                    MacroDefDataLst[iEditMacroNmb].ActDataLine[j].ActDataEmt[m].sKind = 0;
+                    MacroDefDataLst[iEditMacroNmb].ActDataLine[j].ActDataEmt[m].sActComd = 0;
+                    Array.Clear(MacroDefDataLst[iEditMacroNmb].ActDataLine[j].ActDataEmt[m].iActOpeData, 0, 15);
+                    MacroDefDataLst[iEditMacroNmb].ActDataLine[j].ActDataEmt[m].dConstA = 0;
+                    MacroDefDataLst[iEditMacroNmb].ActDataLine[j].ActDataEmt[m].dConstB = 0;
+                    MacroDefDataLst[iEditMacroNmb].ActDataLine[j].ActDataEmt[m].iUseMacroNmb = 0;
+                    MacroDefDataLst[iEditMacroNmb].ActDataLine[j].ActDataEmt[m].iMacroLinkDev = 0;
+                }
+            }
             Array.Clear(MacroDefDataLst[iEditMacroNmb].PlcOutDev, 0, 20);
             Array.Clear(MacroDefDataLst[iEditMacroNmb].PlcInDev, 0, 20);
             CDataBase.MacroDefData[this.iEditMacroNmb].bDef = false;

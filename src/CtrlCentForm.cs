@@ -873,7 +873,7 @@ namespace PltSim
 
             // Column 5 is the mark column. Clicking it toggles bMark and repaints only that cell.
             // PowderBlue shows a mark, and the unmarked colour restores the row stripe.
-            if (e.ColumnIndex == 5)
+            if (e.ColumnIndex == 5 && e.RowIndex >= 0)
             {
                 if (!CcBitOutDspBuff[e.RowIndex].bMark)
                 {
@@ -917,7 +917,7 @@ namespace PltSim
             BitOutGridView_C.CurrentCell = null;
             DataOutGridView_C.CurrentCell = null;
             DataInGridView_C.CurrentCell = null;
-            if (e.ColumnIndex == 5)
+            if (e.ColumnIndex == 5 && e.RowIndex >= 0)
             {
                 if (!CcBitInDspBuff[e.RowIndex].bMark)
                 {
@@ -952,7 +952,7 @@ namespace PltSim
             BitInGridView_C.CurrentCell = null;
             DataInGridView_C.CurrentCell = null;
             // In the data grids the mark column is 6, because the unit column sits before it.
-            if (e.ColumnIndex == 6)
+            if (e.ColumnIndex == 6 && e.RowIndex >= 0)
             {
                 if (!CcAnalogOutDspBuff[e.RowIndex].bMark)
                 {
@@ -986,7 +986,7 @@ namespace PltSim
             BitOutGridView_C.CurrentCell = null;
             BitInGridView_C.CurrentCell = null;
             DataOutGridView_C.CurrentCell = null;
-            if (e.ColumnIndex == 6)
+            if (e.ColumnIndex == 6 && e.RowIndex >= 0)
             {
                 if (!CcAnalogInDspBuff[e.RowIndex].bMark)
                 {
@@ -2140,7 +2140,7 @@ namespace PltSim
         {
             // Only a double click on the status column toggles a bit input. Other columns do
             // nothing.
-            if (e.ColumnIndex != 4) 
+            if (e.ColumnIndex != 4 || e.RowIndex < 0)
                 return;
             string strBuf;
             int i = e.RowIndex;

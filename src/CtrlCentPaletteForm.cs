@@ -278,13 +278,14 @@ namespace PltSim
             // グループボタン名称
             GroupLampInitSet();
 
-            // 集中操作制御項目設定                制御センタ画面設定
-            DevicePanelControl();
             // The screen and group must be set before DspKindLmp and GroupLmp, because both index
-            // their button arrays with them. DevicePanelControl runs before this, so it still sees
-            // the previous screen value.
+            // their button arrays with them. DevicePanelControl runs after this, so it sees the
+            // new screen value.
             iDspScreen     = iScrNmb;
             iDspScreen_Bef = iScrNmb;
+
+            // 集中操作制御項目設定                制御センタ画面設定
+            DevicePanelControl();
 
             // Each opening starts at group 1.
             iDspGroup      = 1;
@@ -872,7 +873,7 @@ namespace PltSim
             // Remember the I/O screen so the system lists and InnerMemorySet can tell numeric
             // input from contact screens. It is saved before iDspScreen is overwritten with
             // CT_SYSTEM.
-            iDspScreen_Bef = iDspScreen;
+            if (iDspScreen != (int)TYPE_KND.CT_SYSTEM) iDspScreen_Bef = iDspScreen;
             
             iDspScreen = (int )TYPE_KND.CT_SYSTEM;
 

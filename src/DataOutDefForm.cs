@@ -38,8 +38,8 @@ namespace PltSim
         ANALOG_DSPBUF CopyDataAn;
         /// <summary>
         /// bNowLine is true when the paste target row already has an address, so that row is
-        /// overwritten instead of inserted below. bEdit is true while there are unsaved edits; it
-        /// also stops MemKindComboBox_TextChanged from reloading the buffer.
+        /// overwritten instead of inserted below. bEdit is true while there are unsaved edits;
+        /// MemKindComboBox_TextChanged warns and clears it before reloading the buffer.
         /// </summary>
         Boolean bNowLine, bEdit;
         /// <summary>
@@ -348,7 +348,7 @@ namespace PltSim
             int iDevKndNmb;
 
             if (bEdit)
-                return;
+                MemKindComboBox_Click(sender, e);
 
             iDevKndNmb = ComFuncDataOut.GetDevKindNmb(MemKindComboBox.SelectedIndex + 1, 3, 1);                   // 指定されたデバイスに合わせてウインドウを表示する
 
@@ -431,6 +431,10 @@ namespace PltSim
             if (e.ColumnIndex == 0)
             {
                 int iRow = e.RowIndex;
+                if (iRow < 0)
+                {
+                    return;
+                }
                 String strDevNmb = AnalogOutputBuf[iRow].strAngDevNmb;
                 // An existing address is never overwritten by the prefix.
                 if (strDevNmb != "" && strDevNmb != null)
@@ -783,19 +787,19 @@ namespace PltSim
                 CopyDataAn = AnalogOutputBuf[iSelectSell_Row];
                 return true;
             }
-            if (DataOutGridViewEx[0, iSelectSell_Row - 1].Value.ToString() == "")
+            if (Convert.ToString(DataOutGridViewEx[0, iSelectSell_Row - 1].Value) == "")
             {
                 MessageBox.Show("上の行のアドレスを設定してください。", "確認",
                 MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return false;
             }
-            if (DataOutGridViewEx[3, iSelectSell_Row - 1].Value.ToString() == "")
+            if (Convert.ToString(DataOutGridViewEx[3, iSelectSell_Row - 1].Value) == "")
             {
                 MessageBox.Show("上の行のグループを設定してください。", "確認",
                 MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return false;
             }
-            if (DataOutGridViewEx[4, iSelectSell_Row - 1].Value.ToString() == "")
+            if (Convert.ToString(DataOutGridViewEx[4, iSelectSell_Row - 1].Value) == "")
             {
                 MessageBox.Show("上の行の属性を設定してください。", "確認",
                 MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -842,7 +846,7 @@ namespace PltSim
             if (i > iSelectSell_Row && i > 1)
             {
                 iVol1 = i + iCnt;
-                if (bNowLine)
+                if (bNowLine || String.IsNullOrEmpty(AnalogOutputBuf[iSelectSell_Row].strAngDevNmb))
                 {
                     iVol1 -= 1;
                 }
@@ -908,6 +912,10 @@ namespace PltSim
         {
             if (e.KeyCode == Keys.Return)
             {
+                if (DataOutGridViewEx.CurrentCell == null)
+                {
+                    return;
+                }
                 iSelectSell_Col = DataOutGridViewEx.CurrentCell.ColumnIndex;
                 iSelectSell_Row = DataOutGridViewEx.CurrentCell.RowIndex;
                 //定型入力
@@ -961,6 +969,8 @@ namespace PltSim
                                 AnalogOutputBuf[iSelectSell_Row].iScaleY2 = AnalogOutputBuf[iSelectSell_Row - 1].iScaleY2;
                                 AnalogOutputBuf[iSelectSell_Row].dConstA = AnalogOutputBuf[iSelectSell_Row - 1].dConstA;
                                 AnalogOutputBuf[iSelectSell_Row].dConstB = AnalogOutputBuf[iSelectSell_Row - 1].dConstB;
+                                AnalogOutputBuf[iSelectSell_Row].iMinVal = AnalogOutputBuf[iSelectSell_Row - 1].iMinVal;
+                                AnalogOutputBuf[iSelectSell_Row].iMaxVal = AnalogOutputBuf[iSelectSell_Row - 1].iMaxVal;
 
                                 DataOutGridViewEx[4, iSelectSell_Row].Value = AnalogOutputBuf[iSelectSell_Row].strProperty;
                                 DataOutGridViewEx[5, iSelectSell_Row].Value = CDataBase.ActImageList[AnalogOutputBuf[iSelectSell_Row].iImgNmb];
@@ -1232,6 +1242,10 @@ namespace PltSim
                             break;
                         }
                     }
+                    if (!bRtn)
+                    {
+                        break;
+                    }
                 }
             }
             //アドレス以外が入力されている場合はエラーとする
@@ -1257,15 +1271,16 @@ namespace PltSim
                     }
                 }
             }
-            //「名称」指定にてカンマ( , ) が使われている場合はエラーとする
+            //「名称」「タグ」指定にてカンマ( , ) が使われている場合はエラーとする
             if (bRtn)
             {
                 // Scans all 6000 rows, not just the live ones, so names left in rows past the end
                 // are checked too.
                 for (i = 0; i < 6000; i++)
                 {
-                    if (AnalogOutputBuf[i].strAnalogName != "" && AnalogOutputBuf[i].strAnalogName != null &&
-                        AnalogOutputBuf[i].strAnalogName.Contains(","))
+                    if ((AnalogOutputBuf[i].strAnalogName != "" && AnalogOutputBuf[i].strAnalogName != null &&
+                        AnalogOutputBuf[i].strAnalogName.Contains(",")) ||
+                        (AnalogOutputBuf[i].strAngTagName != null && AnalogOutputBuf[i].strAngTagName.Contains(",")))
                     {
                         MessageBox.Show("アドレス(" + AnalogOutputBuf[i].strAngDevNmb + ")に、使用できない文字カンマ( , )が使用されています。", "エラー",
                               MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -117,12 +117,11 @@ namespace PltSim
                 Setsumei_Label.Text = "オフディレータイマ";
             }
 
-            // A stored value that divides evenly by 60 is shown divided by 60. For example, 120 is
-            // shown as "2", while 90 is shown as "90". The unit is taken from iActOpeData[2] and
-            // is not derived from this check.
-            if ((iActOpeData[0] % 60) == 0)
+            // The stored value is in seconds. With the minute unit (iActOpeData[2] not 0) it is
+            // shown divided by 60, so 120 is shown as "2" in minutes and "120" in seconds.
+            if (iActOpeData[2] != 0)
             {
-                int iTimeWrk = (int)(iActOpeData[0] / 60);
+                int iTimeWrk = iActOpeData[0] / 60;
                 TimeValTextBox.Text = iTimeWrk.ToString();
             }
             else

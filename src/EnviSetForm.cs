@@ -919,7 +919,7 @@ namespace PltSim
                 else
                 {
                     CComFunc.EnvSet.iMitsuLanPalam[0]
-                        = Convert.ToInt32(PortNmbTextBox.Text);
+                        = ParseOrZero(PortNmbTextBox.Text);
                 }
 
                 // Only the port is taken for this maker. Entries 1 to 4 are always stored as 0.
@@ -941,7 +941,7 @@ namespace PltSim
                 else
                 {
                     CComFunc.EnvSet.iOmronLanPalam[0]
-                        = Convert.ToInt32(PortNmbTextBox.Text);
+                        = ParseOrZero(PortNmbTextBox.Text);
                 }
 
                 // DNA (ﾃｽﾄPLCのFINSﾈｯﾄﾜｰｸｱﾄﾞﾚｽ)
@@ -951,7 +951,7 @@ namespace PltSim
                 }
                 else
                 {
-                    CComFunc.EnvSet.iOmronLanPalam[1] = Convert.ToInt32(LanPmTextBox1.Text);
+                    CComFunc.EnvSet.iOmronLanPalam[1] = ParseOrZero(LanPmTextBox1.Text);
                 }
 
                 // DA2 (ﾃｽﾄPLCの号機ｱﾄﾞﾚｽ)
@@ -961,7 +961,7 @@ namespace PltSim
                 }
                 else
                 {
-                    CComFunc.EnvSet.iOmronLanPalam[2] = Convert.ToInt32(LanPmTextBox2.Text);
+                    CComFunc.EnvSet.iOmronLanPalam[2] = ParseOrZero(LanPmTextBox2.Text);
                 }
 
                 // SNA (予模擬ﾊﾟｿｺﾝのFINSﾈｯﾄﾜｰｸｱﾄﾞﾚｽ)
@@ -971,7 +971,7 @@ namespace PltSim
                 }
                 else
                 {
-                    CComFunc.EnvSet.iOmronLanPalam[3] = Convert.ToInt32(LanPmTextBox3.Text);
+                    CComFunc.EnvSet.iOmronLanPalam[3] = ParseOrZero(LanPmTextBox3.Text);
                 }
 
                 // SA1 (予模擬ﾊﾟｿｺﾝの号機ﾉｰﾄﾞｱﾄﾞﾚｽ)
@@ -981,7 +981,7 @@ namespace PltSim
                 }
                 else
                 {
-                    CComFunc.EnvSet.iOmronLanPalam[4] = Convert.ToInt32(LanPmTextBox4.Text);
+                    CComFunc.EnvSet.iOmronLanPalam[4] = ParseOrZero(LanPmTextBox4.Text);
                 }
 
                 // ﾎﾟｰﾄ番号ﾃﾞﾌｫﾙﾄ値設定
@@ -998,6 +998,17 @@ namespace PltSim
         }
 
         // 環境設定ﾌｧｲﾙ保存処理ここまで
+
+        // 数値に変換できない時は初期値0とする
+        private static int ParseOrZero(string strVal)
+        {
+            int iVal;
+            if (!int.TryParse(strVal, out iVal))
+            {
+                iVal = 0;
+            }
+            return iVal;
+        }
 
         private void LanRadioButton_Click(object sender, EventArgs e)
         {

@@ -93,19 +93,19 @@ namespace PltSim
 
             //入力チェック
 
-            for ( j = 0; j < 8; j++)
-            {
-                CDataBase.strPlantGrpName[j] = ArryGroupText[j].Text;
-            }
-
             for (j = 0; j < 8; j++)
             {
-                if (CDataBase.strPlantGrpName[j].Contains(",") == true)
+                if (ArryGroupText[j].Text.Contains(",") == true)
                 {
                     MessageBox.Show("名称に使用できない文字カンマ( , )が含まれています。", "エラー",
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
+            }
+
+            for ( j = 0; j < 8; j++)
+            {
+                CDataBase.strPlantGrpName[j] = ArryGroupText[j].Text;
             }
 
 

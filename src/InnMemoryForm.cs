@@ -315,8 +315,8 @@ namespace PltSim
         }
         /// <summary>
         /// Registers the chosen device and moves on according to the caller. In the palette and
-        /// control-centre branches, a row must have been clicked first, because iSetDevNmb indexes
-        /// the buffer.
+        /// control-centre branches nothing is done until a row has been clicked, because
+        /// iSetDevNmb indexes the buffer.
         /// </summary>
         private void InnMemSetButton_Click(object sender, EventArgs e)
         {
@@ -329,6 +329,10 @@ namespace PltSim
             {
                 // From the action palette, only the clicked row is registered and saved, with its
                 // name and unit as last edited in the grid.
+                if (iSetDevNmb < 0)
+                {
+                    return;
+                }
                 strAdr = InnerDevDspBuff[iSetDevNmb].strInnDevNmb;
                 strName = InnerDevDspBuff[iSetDevNmb].strInnDevName;
                 iNmb = InnerDevDspBuff[iSetDevNmb].iDevNmb;
@@ -416,6 +420,10 @@ namespace PltSim
                 }
                 else if (CcPaletImr != null)//遠方操作の登録時のみ
                 {
+                    if (iSetDevNmb < 0)
+                    {
+                        return;
+                    }
                     //名称のみここで登録、それ以外はダイアログを閉じたときに登録。
                     //名称を書くときにすでにアドレスに数字が記載されている。
 

@@ -232,8 +232,7 @@ namespace PltSim
             }
             // Index 1 means minutes, so the times are turned into seconds before the slope is
             // computed. For example, 10 minutes becomes 600. The array still records the unit at
-            // index 7, and SetCondDsp shows indices 3 and 4 back as they are stored, so a minute
-            // entry reopens multiplied by 60.
+            // index 7, and SetCondDsp divides indices 3 and 4 by 60 again for a minute entry.
             if (TimeUnitComboBox.SelectedIndex == 1)
             {
                 iLineX1 *= 60;
@@ -282,8 +281,8 @@ namespace PltSim
 
         public void SetCondDsp(ACT_DATA_EMT LineUpDwnEmt)
         {
-            // sDevKnd and iDevNmb are restored from the saved entry, but sDp is not set here.
-            // DelDpFormat therefore sees whatever sDp was last given to DataOutPutDevSet.
+            // sDevKnd, iDevNmb and, below, sDp are restored from the saved entry, so DelDpFormat
+            // on Set reads the shown values back as they are stored.
             this.OutDevInfo.sDevKnd = (short)LineUpDwnEmt.iActOpeData[0];
             this.OutDevInfo.iDevNmb = LineUpDwnEmt.iActOpeData[1];
             Array.Copy(LineUpDwnEmt.iActOpeData, this.iChkEdit_ActOpeData, 15);
@@ -299,18 +298,20 @@ namespace PltSim
             DevNmbLabel.Text = g_sAnaWork.strAngDevNmb;
             DevNameLabel.Text = g_sAnaWork.strAnalogName;
             UnitLabel.Text = g_sAnaWork.strUnit;
+            this.OutDevInfo.sDp = g_sAnaWork.sDp;
             // The stored index must be 0 or 1, to match the two items in the unit list.
             TimeUnitComboBox.SelectedIndex = LineUpDwnEmt.iActOpeData[7];
+            int iTimeDiv = (LineUpDwnEmt.iActOpeData[7] == 1) ? 60 : 1;	//分は秒で保存
             StartValTextBox.Text = "0";			//初期値は０
 
             // 21/03/22 Phase3 Add -s
             //上昇
             if (LineUpDwnEmt.sActComd == 6)
             {
-                X1_TextBox.Text = this.iChkEdit_ActOpeData[3].ToString();
-                X2_TextBox.Text = this.iChkEdit_ActOpeData[4].ToString();
-                Y1_TextBox.Text = this.iChkEdit_ActOpeData[5].ToString();
-                Y2_TextBox.Text = this.iChkEdit_ActOpeData[6].ToString();
+                X1_TextBox.Text = ComFuncLine.DoubleToString(this.iChkEdit_ActOpeData[3] / iTimeDiv, this.OutDevInfo.sDp);
+                X2_TextBox.Text = ComFuncLine.DoubleToString(this.iChkEdit_ActOpeData[4] / iTimeDiv, this.OutDevInfo.sDp);
+                Y1_TextBox.Text = ComFuncLine.DoubleToString(this.iChkEdit_ActOpeData[5], this.OutDevInfo.sDp);
+                Y2_TextBox.Text = ComFuncLine.DoubleToString(this.iChkEdit_ActOpeData[6], this.OutDevInfo.sDp);
                 string BmpFileName = this.ComFuncLine.strCurDirCom + UP_LINE_PIC;
                 LinearPictureBox.Image = Bitmap.FromFile(BmpFileName.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                 ((Bitmap)LinearPictureBox.Image).MakeTransparent();
@@ -320,13 +321,13 @@ namespace PltSim
             else
             {
                 //下降
-                X1_TextBox.Text = this.iChkEdit_ActOpeData[3].ToString();
+                X1_TextBox.Text = ComFuncLine.DoubleToString(this.iChkEdit_ActOpeData[3] / iTimeDiv, this.OutDevInfo.sDp);
                 // For a fall, Y1 and Y2 are swapped back on display, because LineSetButton_Click
                 // stored them swapped. Both methods must keep their swaps matched, or a saved fall
                 // would reopen inverted.
-                X2_TextBox.Text = this.iChkEdit_ActOpeData[4].ToString();
-                Y1_TextBox.Text = this.iChkEdit_ActOpeData[6].ToString();
-                Y2_TextBox.Text = this.iChkEdit_ActOpeData[5].ToString();
+                X2_TextBox.Text = ComFuncLine.DoubleToString(this.iChkEdit_ActOpeData[4] / iTimeDiv, this.OutDevInfo.sDp);
+                Y1_TextBox.Text = ComFuncLine.DoubleToString(this.iChkEdit_ActOpeData[6], this.OutDevInfo.sDp);
+                Y2_TextBox.Text = ComFuncLine.DoubleToString(this.iChkEdit_ActOpeData[5], this.OutDevInfo.sDp);
                 string BmpFileName = this.ComFuncLine.strCurDirCom + DOWN_LINE_PIC;
                 LinearPictureBox.Image = Bitmap.FromFile(BmpFileName.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                 ((Bitmap)LinearPictureBox.Image).MakeTransparent();

@@ -465,7 +465,10 @@ namespace PltSim
             int iMaxColPnt;
             iMaxItms = DspLogData.Count;
             iPagePnt = 0;
-            iPageTopPnt[0] = iPagePnt;  //セクタ単位のページとみなして先頭をセット
+            if (iPageTopPnt.Length > 0)
+            {
+                iPageTopPnt[0] = iPagePnt;  //セクタ単位のページとみなして先頭をセット
+            }
             iMaxColPnt = 0;
             while (iPagePnt < iMaxItms)
             {
@@ -701,9 +704,9 @@ namespace PltSim
                             {
                                 iShortResult = (short)DspLogDataBuff[iScaleRecCnt].usPlcData[iResCnt];
                             }
-                            // The cast to short drops the fractional part before formatting. For
-                            // example, 12.7 is shown from the value 12, whatever sDp asks for.
-                            dDspData = (short)ComFuncDspLog.RevScalingWithSight(iShortResult, 
+                            // The cast to int drops what lies below the last decimal place, as the
+                            // plant screen does.
+                            dDspData = (int)ComFuncDspLog.RevScalingWithSight(iShortResult, 
                                                 DspLogDataHead.LogDev[iResCnt].dConstA, 
                                                 DspLogDataHead.LogDev[iResCnt].dConstB);
                             LogDspDataGridViewExR[iScaleRecCnt, iResCnt].Value
@@ -720,7 +723,7 @@ namespace PltSim
                                 iShortRaw = (short)DspLogDataBuff[iScaleRecCnt].usPlcData[iResCnt];
                                 iShortResult = (short)ComFuncDspLog.BcdToBin(iShortRaw);
                             }
-                            dDspData = (short)ComFuncDspLog.ScalingWithSight(iShortResult,
+                            dDspData = (int)ComFuncDspLog.ScalingWithSight(iShortResult,
                                                         DspLogDataHead.LogDev[iResCnt].dConstA,
                                                         DspLogDataHead.LogDev[iResCnt].dConstB);
                             LogDspDataGridViewExR[iScaleRecCnt, iResCnt].Value
@@ -796,7 +799,7 @@ namespace PltSim
                 }
                 // The right-hand label shows the last sample on the page. With 37 samples on the
                 // page, index 36 is used.
-                iEndRecCnt = iScaleRecCnt + iEndCnt - 1;
+                iEndRecCnt = Math.Max(iScaleRecCnt + iEndCnt - 1, 0);
                 strText = DspLogDataBuff[iScaleRecCnt].dtTimeSp.ToString("HH:mm:ss");
                 LeftTimeLabel.Text = strText;
                 strText = DspLogDataBuff[iScaleRecCnt].dtTimeSp.ToString("yyyy/MM/dd");

@@ -1258,7 +1258,7 @@ namespace PltSim
             try {
                 TcpClient.Connect(CComFunc.EnvSet.strIpAdr, CComFunc.EnvSet.iMitsuLanPalam[0]);
                 if (false == bConnectOk) {    // false:未ConnectOk true:ConnectOk
-                    PlcLabelOn();
+                    this.Invoke(new MethodInvoker(PlcLabelOn));
                 }
                 TcpClient.Close();
                 bSocketUse      = false;
@@ -1266,7 +1266,7 @@ namespace PltSim
             }
             catch {
                 bSocketUse      = false;
-                PlcLabelOff();
+                this.Invoke(new MethodInvoker(PlcLabelOff));
                 bConnectOk      = false;
                 TcpClient.Close();
             }
@@ -1290,7 +1290,7 @@ namespace PltSim
             try {
                 TcpClient.Connect(CComFunc.EnvSet.strIpAdr, CComFunc.EnvSet.iOmronLanPalam[0]);
                 if (false == bConnectOk) {    // false:未ConnectOk true:ConnectOk
-                    PlcLabelOn();
+                    this.Invoke(new MethodInvoker(PlcLabelOn));
                 }
                 TcpClient.Close();
                 bSocketUse      = false;
@@ -1298,7 +1298,7 @@ namespace PltSim
             }
             catch {
                 bSocketUse      = false;
-                PlcLabelOff();
+                this.Invoke(new MethodInvoker(PlcLabelOff));
                 bConnectOk      = false;
                 TcpClient.Close();
             }

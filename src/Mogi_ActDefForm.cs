@@ -1135,7 +1135,7 @@ namespace PltSim
                 ActPaletDef.Show();
                 ActPaletDef.ActPalette_LinkInitDsp();
                 bActPaletDsp = true;
-            }else if (iSelectCellKind == 0){
+            }else if (iSelectCellKind == 0 && iSelRow >= 0){
                 stPpos.iXoff = 20;
                 stPpos.iYoff = -150;
                 stPpos.iWw = 230;
@@ -1165,6 +1165,7 @@ namespace PltSim
         private void Mogi_ActPictureBox_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             if (bEditCmdFormsDsp) return;
+            if (iSelRow < 0 || iSelCol < 0) return;
 
             Int32 scnmx = System.Windows.Forms.Screen.GetBounds(this).Width;
             Int32 scnmy = System.Windows.Forms.Screen.GetBounds(this).Height;
@@ -2240,9 +2241,9 @@ namespace PltSim
                 ActEditData_Sub[iSelRow].ActDataEmt[icol - 1].iCol += 2;
             }
             ActEditData_Sub[iSelRow].ActDataEmt[iSelCol].iActImage = 0;
-            ActEditData_Sub[iSelRow].ActDataEmt[iSelCol + 1].iActImage = 0;
+            if (iSelCol + 1 < 20) ActEditData_Sub[iSelRow].ActDataEmt[iSelCol + 1].iActImage = 0;
             ActEditData_Sub[iSelRow].ActDataEmt[iSelCol].sActComd = (Int16)CCommDef.ACT_COMD.CMD_NONE;
-            ActEditData_Sub[iSelRow].ActDataEmt[iSelCol + 1].sActComd = (Int16)CCommDef.ACT_COMD.CMD_NONE;
+            if (iSelCol + 1 < 20) ActEditData_Sub[iSelRow].ActDataEmt[iSelCol + 1].sActComd = (Int16)CCommDef.ACT_COMD.CMD_NONE;
             Graphics gMog = Mogi_ActPictureBox.CreateGraphics();
             ActPaint_MogiDef.MogiActViewPaint(gMog, iActViewYoko, iActViewTate,ActEditData_Sub, iMyMainSub);
             RefreshTimerOn();

@@ -757,7 +757,7 @@ private void Mogi_GridViewEx_CellClick(object sender, DataGridViewCellEventArgs 
     if (iSelectActDef == -1) {
         Mogi_GridViewEx.CurrentCell = null;
         return;
-    } else if (Mogi_GridViewEx[1, iSelectActDef].Value.ToString() == "" || Mogi_GridViewEx[1, iSelectActDef].Value == null) { 
+    } else if (ActDataSim[iSelectActDef].bDef == false) { 
         iSelectActDef = -1;
         Mogi_GridViewEx.CurrentCell = null;
         return;

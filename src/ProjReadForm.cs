@@ -196,8 +196,8 @@ namespace PltSim
             }
 
             // A chosen row takes priority over folder-read info. The warning appears only when
-            // neither a row nor a name is present.
-            if (iSelectProj < 0 && ProjNameTextBox.Text == "")
+            // neither a row nor a read folder is present.
+            if (iSelectProj < 0 && ProjFoldTextBox.Text == "")
             {
                 strMsg = "読み込むプロジェクトを選択してください。";
                 MessageBox.Show(strMsg, "警告",
@@ -243,10 +243,11 @@ namespace PltSim
                 string strFoldPath;
                 strFoldPath = ReadPrjFolderBrowserDialog.SelectedPath;
 
-                // ReadProjInfo is an out argument, so it is overwritten even when the read fails.
-                // The text boxes keep their earlier values in that case.
+                // The read goes into a local first, so ReadProjInfo and the text boxes keep their
+                // earlier values when the read fails.
+                PROJ_INFO TmpProjInfo;
                 if (
-                    !ComFuncRead.ProjctFileRead(strFoldPath ,out ReadProjInfo)
+                    !ComFuncRead.ProjctFileRead(strFoldPath ,out TmpProjInfo)
                     )
                 {
                     MessageBox.Show("プロジェクトがありません。","エラー",
@@ -254,6 +255,7 @@ namespace PltSim
                     return;
                 }
 
+                ReadProjInfo = TmpProjInfo;
                 ProjFoldTextBox.Text = strFoldPath;
                 ProjNameTextBox.Text = ReadProjInfo.strProjName;
 

@@ -304,6 +304,8 @@ namespace PltSim
 			int				i,j;
 			string			sWrite;
 
+			try
+			{
 			//時刻データ
 			for(i=0;i<100;i++)
 			{
@@ -365,6 +367,17 @@ namespace PltSim
 				{
 					iSch_D_MemoryDsp[i] = 65535;
 				}
+			}
+			}
+			catch(Exception ex)
+			{
+				if(!(ex is FormatException) && !(ex is OverflowException))
+				{
+					throw;
+				}
+				MessageBox.Show("0から65535までの整数を入力してください。","エラー",
+					MessageBoxButtons.OK,MessageBoxIcon.Stop);
+				return;
 			}
 			//コピーする
 			for(i=0;i<100;i++)

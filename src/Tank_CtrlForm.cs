@@ -1057,6 +1057,15 @@ namespace PltSim
 
             Int16 sOutDp;			//出力デバイス少数位置
 
+            Int32 iChk;
+            if ((Int32.TryParse(UpXTextBox1.Text, out iChk) == false) || (Int32.TryParse(UpXTextBox2.Text, out iChk) == false) ||
+                (Int32.TryParse(UpXTextBox3.Text, out iChk) == false) || (Int32.TryParse(DwnXTextBox1.Text, out iChk) == false) ||
+                (Int32.TryParse(DwnXTextBox2.Text, out iChk) == false) || (Int32.TryParse(DwnXTextBox3.Text, out iChk) == false) ||
+                (Int32.TryParse(UpperTextBox.Text, out iChk) == false) || (Int32.TryParse(LowerTextBox.Text, out iChk) == false)) {
+                MessageBox.Show("数値を設定してください。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
             //出力信号から小数点位置を取得
             DIGITAL_ITM pDigital;	//デジタルデバイスへの構造体ポインタ
             ANALOG_ITM pAnalog;		//アナログデバイスへの構造体ポインタ
@@ -1438,6 +1447,9 @@ namespace PltSim
             // The row index matches the position in iTankImageNmb, because TankIconListSet adds
             // rows in that order.
             iRowNmb = e.RowIndex;
+            if (iRowNmb < 0) {
+                return;
+            }
             //選択行のアイコン番号を取得
             index = CDataBase.iTankImageNmb[iRowNmb];
 	
@@ -1555,6 +1567,8 @@ namespace PltSim
             int jRowCnt;		//行数
             iColNmb = e.ColumnIndex;
             jRowCnt = e.RowIndex;
+            Int16 sVal;
+            UInt16 usVal;
             
             //ON値・OFF値・出力ON時間以外は処理終了（処理不要）
             if (iColNmb < 4) {
@@ -1564,15 +1578,27 @@ namespace PltSim
             switch (iColNmb)
             {
             case 4:         /* ONになる値(増加中) */
-                SwitchBuff[jRowCnt].sOnVal = Convert.ToInt16(SwitchDataGridViewEx[iColNmb, jRowCnt].Value.ToString());
+                if (Int16.TryParse(Convert.ToString(SwitchDataGridViewEx[iColNmb, jRowCnt].Value), out sVal) == false) {
+                    SwitchDataGridViewEx[iColNmb, jRowCnt].Value = SwitchBuff[jRowCnt].sOnVal.ToString();
+                    break;
+                }
+                SwitchBuff[jRowCnt].sOnVal = sVal;
                 SwitchDataGridViewEx[iColNmb, jRowCnt].Style.ForeColor = Color.Red;	//編集した値を赤で表示
                 break;
             case 5:         //OFFになる値
-                SwitchBuff[jRowCnt].sOffVal = Convert.ToInt16(SwitchDataGridViewEx[iColNmb, jRowCnt].Value.ToString());
+                if (Int16.TryParse(Convert.ToString(SwitchDataGridViewEx[iColNmb, jRowCnt].Value), out sVal) == false) {
+                    SwitchDataGridViewEx[iColNmb, jRowCnt].Value = SwitchBuff[jRowCnt].sOffVal.ToString();
+                    break;
+                }
+                SwitchBuff[jRowCnt].sOffVal = sVal;
                 SwitchDataGridViewEx[iColNmb, jRowCnt].Style.ForeColor = Color.Red;	//編集した値を赤で表示
                 break;
 		    case 6:			//出力ON時間
-	            SwitchBuff[jRowCnt].usOnTime = Convert.ToUInt16(SwitchDataGridViewEx[iColNmb, jRowCnt].Value.ToString());
+                if (UInt16.TryParse(Convert.ToString(SwitchDataGridViewEx[iColNmb, jRowCnt].Value), out usVal) == false) {
+                    SwitchDataGridViewEx[iColNmb, jRowCnt].Value = SwitchBuff[jRowCnt].usOnTime.ToString();
+                    break;
+                }
+	            SwitchBuff[jRowCnt].usOnTime = usVal;
                 SwitchDataGridViewEx[iColNmb, jRowCnt].Style.ForeColor = Color.Red;	//編集した値を赤で表示
                 break;
             }

@@ -364,7 +364,7 @@ namespace PltSim
             OutDevInfo.sDevKnd = (short)(iChkEdit_ActOpeData[0]);
             // ｱｸｼｮﾝ演算ﾃﾞｰﾀのデバイス番号をﾛｰｶﾙに代入
             OutDevInfo.iDevNmb = iChkEdit_ActOpeData[1];
-            // The count value is shown as the raw stored integer, not rescaled by sDp.
+            // The count value is stored as a scaled integer and shown with sDp decimal places.
             int iOutValue;
 
             DIGITAL_ITM ComBuf;
@@ -392,9 +392,11 @@ namespace PltSim
             DevNmbLabel.Text = AnaBuf.strAngDevNmb;  // デバイス番号表示
             DevNameLabel.Text = AnaBuf.strAnalogName;        // デバイス名表示
             UnitLabel.Text = AnaBuf.strUnit;       // 単位表示
-            // The text goes back through DelDpFormat on Set, so a stored scaled value may be
-            // rescaled again.
-            ValueTextBox.Text = iOutValue.ToString();            // 増減値表示
+            // 小数部桁数をﾛｰｶﾙに代入
+            OutDevInfo.sDp = AnaBuf.sDp;
+            // The text goes back through DelDpFormat on Set, so it is shown with sDp decimal
+            // places.
+            ValueTextBox.Text = ComFuncUdCnt.DoubleToString(iOutValue, OutDevInfo.sDp);            // 増減値表示
         }
         #endregion
     }

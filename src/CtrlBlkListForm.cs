@@ -237,8 +237,12 @@ namespace PltSim
                         CtrlListBuff[cnt].sCtrlBlkType = CDataBase.CtrlAdmin[sLoop].sCtrlBlkType;
                         CtrlListBuff[cnt].sCtrlNmbInBlck = CDataBase.CtrlAdmin[sLoop].sCtrlNmbInBlck;
                     }
-                    // cnt only advances for used slots, so buffer row cnt is the cnt-th used block
-                    // in admin order.
+                    else
+                    {
+                        continue;
+                    }
+                    // cnt only advances for tank and shift-register blocks, so buffer row cnt is
+                    // the cnt-th listed block in admin order.
                     cnt++;
                 }
             }

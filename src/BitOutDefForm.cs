@@ -307,12 +307,11 @@ namespace PltSim
         /// </summary>
         private void MemKindComboBox_TextChanged(object sender, EventArgs e)
         {
-            // While edits are pending the kind change does not reload, so unsaved rows are not
-            // thrown away; the Click handler clears bEdit after warning, which lets the following
-            // change reload.
+            // Pending edits are warned about (through the Click handler) and dropped before the
+            // reload, also when the kind is changed by keyboard and no Click is raised.
             if (bEdit)
             {
-                return;
+                MemKindComboBox_Click(sender, e);
             }
             int iIdx = MemKindComboBox.SelectedIndex + 1;
             int iDevKndNmb = ComFuncBitOut.GetDevKindNmb(iIdx, 2, 1);
@@ -330,6 +329,10 @@ namespace PltSim
             if (e.ColumnIndex == 0)
             {
                 int iRecNo = e.RowIndex;
+                if (iRecNo < 0)
+                {
+                    return;
+                }
                 string strDevNmb = DigitalOutputBuf[iRecNo].strDgDevNmb;
                 // Double-clicking the address column only fills in the device prefix when the row
                 // has no address yet; an existing address is left untouched.
@@ -824,19 +827,19 @@ namespace PltSim
 
             // Reached only when the selected row has no address and is not row 0 by the null path,
             // so row - 1 exists there.
-            if (BitOutGridViewEx[0, iSelectSell_Row - 1].Value.ToString() == "")
+            if (Convert.ToString(BitOutGridViewEx[0, iSelectSell_Row - 1].Value) == "")
             {
                 MessageBox.Show("上の行のアドレスを設定してください。", "確認",
                    MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return false;
             }
-            if (BitOutGridViewEx[3, iSelectSell_Row - 1].Value.ToString() == "")
+            if (Convert.ToString(BitOutGridViewEx[3, iSelectSell_Row - 1].Value) == "")
             {
                 MessageBox.Show("上の行のグループを設定してください。", "確認",
                    MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return false;
             }
-            if (BitOutGridViewEx[4, iSelectSell_Row - 1].Value.ToString() == "")
+            if (Convert.ToString(BitOutGridViewEx[4, iSelectSell_Row - 1].Value) == "")
             {
                 MessageBox.Show("上の行の属性を設定してください。", "確認",
                    MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -888,7 +891,7 @@ namespace PltSim
             if (i > iSelectSell_Row && i > 1)
             {
                 ii = i + iTokenCount;
-                if (bNowLine)
+                if (bNowLine || (DigitalOutputBuf[iSelectSell_Row].sDevKnd != 0))
                 {
                     // When the selected row is replaced by the paste, rows move down one place
                     // less.
@@ -973,6 +976,10 @@ namespace PltSim
             // column the copied address is increased by one.
             if (e.KeyCode == Keys.Return)
             {
+                if (BitOutGridViewEx.CurrentCell == null)
+                {
+                    return;
+                }
                 iSelectSell_Col = BitOutGridViewEx.CurrentCell.ColumnIndex;
                 iSelectSell_Row = BitOutGridViewEx.CurrentCell.RowIndex;
                 if (BitOutGridViewEx.CurrentCell.Value == null || BitOutGridViewEx.CurrentCell.Value.ToString() == "")
@@ -1015,9 +1022,15 @@ namespace PltSim
                             case 3:                                  // グループ番号
                                 DigitalOutputBuf[iSelectSell_Row].sGrpNmb
                                         = DigitalOutputBuf[iSelectSell_Row - 1].sGrpNmb;
-                                // The copied group number is used as a 1-based index, so the row
-                                // above must have a group set.
-                                BitOutGridViewEx[3, iSelectSell_Row].Value = CDataBase.strPlantGrpName[DigitalOutputBuf[iSelectSell_Row].sGrpNmb - 1];
+                                // Group numbers are 1-based; 0 means no group and shows an empty name.
+                                if (DigitalOutputBuf[iSelectSell_Row].sGrpNmb > 0)
+                                {
+                                    BitOutGridViewEx[3, iSelectSell_Row].Value = CDataBase.strPlantGrpName[DigitalOutputBuf[iSelectSell_Row].sGrpNmb - 1];
+                                }
+                                else
+                                {
+                                    BitOutGridViewEx[3, iSelectSell_Row].Value = "";
+                                }
                                 break;
                             case 4:                                  // プロパティ番号
                                 DigitalOutputBuf[iSelectSell_Row].strProperty
@@ -1318,6 +1331,10 @@ namespace PltSim
                             break;
                         }
                     }
+                    if (!bJu)
+                    {
+                        break;
+                    }
                 }
             }
             if (bJu)
@@ -1350,9 +1367,11 @@ namespace PltSim
                 {
                     // Names with commas would split into extra fields in the file; this scan
                     // covers every entry, not just those in the list.
-                    if (DigitalOutputBuf[i].strDigitalName != ""
+                    if ((DigitalOutputBuf[i].strDigitalName != ""
                         && DigitalOutputBuf[i].strDigitalName != null
                         && DigitalOutputBuf[i].strDigitalName.Contains(","))
+                        || (DigitalOutputBuf[i].strDgTagName != null
+                        && DigitalOutputBuf[i].strDgTagName.Contains(",")))
                     {
                         MessageBox.Show("アドレス(" + DigitalOutputBuf[i].strDgDevNmb + ")に、"
                             + "使用できない文字カンマ( , )が使用されています。", "エラー",

@@ -315,9 +315,9 @@ namespace PltSim
         private void MemKindComboBox_TextChanged(object sender, EventArgs e)
         { 
 
-            // While editing, switching kind does not reload, so unsaved rows stay on screen. The
-            // Click handler warns and then clears bEdit.
-            if (bEdit){return ;       }
+            // While editing, switching kind warns through the Click handler, which clears bEdit,
+            // then reloads.
+            if (bEdit){MemKindComboBox_Click(sender, e);}
 
             int iDevKndNmb;
 
@@ -688,6 +688,10 @@ namespace PltSim
                 string strData;
 
                 i = e.RowIndex;
+                if (i < 0)
+                {
+                    return;
+                }
                 strData = AnalogInputBuf[i].strAngDevNmb;
                 if (strData != "" && strData != null)
                 {
@@ -828,19 +832,19 @@ namespace PltSim
             }
             else
             {
-                if (DataIn_GridViewEx[0, this.iSelectSell_Row - 1].Value.ToString() == "")
+                if (Convert.ToString(DataIn_GridViewEx[0, this.iSelectSell_Row - 1].Value) == "")
                 {
                     MessageBox.Show("上の行のアドレスを設定してください。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return false;
                 }
 
-                if (DataIn_GridViewEx[3, this.iSelectSell_Row - 1].Value.ToString() == "")
+                if (Convert.ToString(DataIn_GridViewEx[3, this.iSelectSell_Row - 1].Value) == "")
                 {
                     MessageBox.Show("上の行のグループを設定してください。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return false;
                 }
 
-                if (DataIn_GridViewEx[4, this.iSelectSell_Row - 1].Value.ToString() == "")
+                if (Convert.ToString(DataIn_GridViewEx[4, this.iSelectSell_Row - 1].Value) == "")
                 {
                     MessageBox.Show("上の行の属性を設定してください。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); 
                     return false;
@@ -902,11 +906,12 @@ namespace PltSim
             int k;
 
             // Opens a gap of iAddQty slots at the selected row by moving later rows down. When the
-            // selected row itself is replaced (bNowLine), the gap is one smaller. For example,
-            // with 10 rows, row 3 selected, 4 names and bNowLine set, k starts at 13.
+            // selected row itself is replaced (bNowLine, or an inserted blank row), the gap is one
+            // smaller. For example, with 10 rows, row 3 selected, 4 names and bNowLine set, k starts
+            // at 13.
             if (i > iSelectSell_Row && i > 1)
             {                
-                if(bNowLine){
+                if(bNowLine || (AnalogInputBuf[iSelectSell_Row].sDevKnd != 0)){
                     k = i + iAddQty - 1;
                 }
                 else{
@@ -997,6 +1002,10 @@ namespace PltSim
         {
             if(e.KeyCode == Keys.Return)
             {
+                if (this.DataIn_GridViewEx.CurrentCell == null)
+                {
+                    return;
+                }
                 this.iSelectSell_Col = this.DataIn_GridViewEx.CurrentCell.ColumnIndex;
                 this.iSelectSell_Row = this.DataIn_GridViewEx.CurrentCell.RowIndex;
 
@@ -1058,6 +1067,8 @@ namespace PltSim
                             AnalogInputBuf[this.iSelectSell_Row].iScaleY2 =  AnalogInputBuf[this.iSelectSell_Row-1].iScaleY2;
                             AnalogInputBuf[this.iSelectSell_Row].dConstA =  AnalogInputBuf[this.iSelectSell_Row-1].dConstA;
                             AnalogInputBuf[this.iSelectSell_Row].dConstB =  AnalogInputBuf[this.iSelectSell_Row-1].dConstB;
+                            AnalogInputBuf[this.iSelectSell_Row].iMinVal =  AnalogInputBuf[this.iSelectSell_Row-1].iMinVal;
+                            AnalogInputBuf[this.iSelectSell_Row].iMaxVal =  AnalogInputBuf[this.iSelectSell_Row-1].iMaxVal;
 
                             this.DataIn_GridViewEx[4, iSelectSell_Row].Value = AnalogInputBuf[this.iSelectSell_Row].strProperty;
                             this.DataIn_GridViewEx[5, iSelectSell_Row].Value = CDataBase.ActImageList[ AnalogInputBuf[this.iSelectSell_Row].iImgNmb];
@@ -1294,6 +1305,10 @@ namespace PltSim
                             }
                         }
                     }
+                    if (!bRet)
+                    {
+                        break;
+                    }
                 }
             }
 
@@ -1320,9 +1335,9 @@ namespace PltSim
             {
                 for (i = 0; i < 6000; i++)
                 {
-                    if ( AnalogInputBuf[i].strAnalogName != "" && AnalogInputBuf[i].strAnalogName != null)
+                    if ( (AnalogInputBuf[i].strAnalogName + AnalogInputBuf[i].strAngTagName) != "")
                     {
-                        if ( AnalogInputBuf[i].strAnalogName.Contains(",") )
+                        if ( (AnalogInputBuf[i].strAnalogName + AnalogInputBuf[i].strAngTagName).Contains(",") )
                         {
                             MessageBox.Show("アドレス(" + AnalogInputBuf[i].strAngDevNmb +")に、使用できない文字カンマ( , )が使用されています。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             bRet = false;

@@ -223,12 +223,10 @@ namespace PltSim
             //下降の場合、Y1とY2を入れ替える
             if (sActComd == 7)
             {
-                // 21/03/22 Phase3 Add -s
                 int tmp;	//書換都合の一時変数
                 tmp = iLineY1;
                 iLineY1 = iLineY2;
                 iLineY2 = tmp;
-                // 21/03/22 Phase3 Add -e
             }
             // Index 1 means minutes, so the times are turned into seconds before the slope is
             // computed. For example, 10 minutes becomes 600. The array still records the unit at
@@ -304,7 +302,6 @@ namespace PltSim
             int iTimeDiv = (LineUpDwnEmt.iActOpeData[7] == 1) ? 60 : 1;	//分は秒で保存
             StartValTextBox.Text = "0";			//初期値は０
 
-            // 21/03/22 Phase3 Add -s
             //上昇
             if (LineUpDwnEmt.sActComd == 6)
             {
@@ -347,7 +344,6 @@ namespace PltSim
             Close();
         }
 
-        // 21/03/22 Phase3 Add -s
         /// <summary>
         /// 終了ボタンダウン処理
         /// </summary>
@@ -380,7 +376,6 @@ namespace PltSim
                 MogiActLine.bEditCmdFormsDsp = false;
             }
         }
-        // 21/03/22 Phase3 Add -e
 
 
 

@@ -239,9 +239,9 @@ namespace PltSim
             AngDspPrpty.sDp = (short)DpPosComboBox.SelectedIndex;
            
             // 最大値のセット
-            if (ComFuncPty.DelDpFormat(out iData,MaxValTextBox.Text.ToString(),AngDspPrpty.sDp))
+            if (ComFuncPty.DelDpFormat(out iData,MaxValTextBox.Text,AngDspPrpty.sDp))
             {
-                AngDspPrpty.iMaxVal = (int)Convert.ToInt32(iData);
+                AngDspPrpty.iMaxVal = iData;
             }
             else
             {
@@ -259,9 +259,9 @@ namespace PltSim
             }
 
             // 最小値のセット
-            if (ComFuncPty.DelDpFormat(out iData, MinValTextBox.Text.ToString(), AngDspPrpty.sDp))
+            if (ComFuncPty.DelDpFormat(out iData, MinValTextBox.Text, AngDspPrpty.sDp))
             {
-                AngDspPrpty.iMinVal = (int)Convert.ToInt32(iData);
+                AngDspPrpty.iMinVal = iData;
             }
             else
             {
@@ -275,14 +275,14 @@ namespace PltSim
             }
 
             // X1の設定
-            if (ComFuncPty.DelDpFormat(out iData, X1_TextBox.Text.ToString(), AngDspPrpty.sDp))
+            if (ComFuncPty.DelDpFormat(out iData, X1_TextBox.Text, AngDspPrpty.sDp))
             {
                 if (iData < (int)iBinMinVal || iData > (int)iBinMaxVal)
                 {
                     MessageBox.Show("X1が最小値の範囲外です。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
-                AngDspPrpty.iScaleX1 = (int)Convert.ToInt32(iData);
+                AngDspPrpty.iScaleX1 = iData;
             }
             else
             {
@@ -291,14 +291,14 @@ namespace PltSim
             }
 
             // Y1の設定
-            if (ComFuncPty.DelDpFormat(out iData, Y1_TextBox.Text.ToString(), 0))
+            if (ComFuncPty.DelDpFormat(out iData, Y1_TextBox.Text, 0))
             {
                 if (iData < (int)iBinMinVal || iData > (int)iBinMaxVal)
                 {
                     MessageBox.Show("Y1が最小値の範囲外です。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
-                AngDspPrpty.iScaleY1 = (int)Convert.ToInt32(iData);
+                AngDspPrpty.iScaleY1 = iData;
             }
             else
             {
@@ -307,14 +307,14 @@ namespace PltSim
             }
 
             // X2の設定
-            if (ComFuncPty.DelDpFormat(out iData, X2_TextBox.Text.ToString(), AngDspPrpty.sDp))
+            if (ComFuncPty.DelDpFormat(out iData, X2_TextBox.Text, AngDspPrpty.sDp))
             {
                 if (iData > (int)iBinMaxVal || iData < (int)iBinMinVal)
                 {
                     MessageBox.Show("X2が最大値の範囲外です。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
-                AngDspPrpty.iScaleX2 = (int)Convert.ToInt32(iData);
+                AngDspPrpty.iScaleX2 = iData;
             }
             else
             {
@@ -323,14 +323,14 @@ namespace PltSim
             }
 
             // Y2の設定
-            if (ComFuncPty.DelDpFormat(out iData, Y2_TextBox.Text.ToString(), 0))
+            if (ComFuncPty.DelDpFormat(out iData, Y2_TextBox.Text, 0))
             {
                 if (iData > (int)iBinMaxVal || iData < (int)iBinMinVal)
                 {
                     MessageBox.Show("Y2が最大値の範囲外です。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
-                AngDspPrpty.iScaleY2 = (int)Convert.ToInt32(iData);
+                AngDspPrpty.iScaleY2 = iData;
             }
             else
             {

@@ -200,7 +200,7 @@ namespace PltSim
             // Max and min are stored only when DelDpFormat accepts the text at the chosen decimal
             // places; values are kept as scaled integers, so "3276.7" with one decimal place is
             // checked as 32767 against the format limit.
-            if (ComFuncPty.DelDpFormat(out iConvert, this.MaxValTextBox.Text.ToString(), AngDspPrpty.sDp) == true)
+            if (ComFuncPty.DelDpFormat(out iConvert, this.MaxValTextBox.Text, AngDspPrpty.sDp) == true)
             {
                 AngDspPrpty.iMaxVal = Convert.ToInt32(iConvert);
             }
@@ -217,7 +217,7 @@ namespace PltSim
                 return;
             }
 
-            if (ComFuncPty.DelDpFormat(out iConvert, this.MinValTextBox.Text.ToString(), AngDspPrpty.sDp) == true)
+            if (ComFuncPty.DelDpFormat(out iConvert, this.MinValTextBox.Text, AngDspPrpty.sDp) == true)
             {
                 AngDspPrpty.iMinVal = Convert.ToInt32(iConvert);
             }
@@ -235,7 +235,7 @@ namespace PltSim
             // X values are always parsed with zero decimal places, while Y values use the chosen
             // decimal places. So X is checked as a raw output value and Y as a scaled value, both
             // against the same format limits.
-            if (ComFuncPty.DelDpFormat(out iConvert, this.X1_TextBox.Text.ToString(), 0) == true)
+            if (ComFuncPty.DelDpFormat(out iConvert, this.X1_TextBox.Text, 0) == true)
             {
                 if ((iConvert < iMinVal) || (iConvert > iMaxVal))
                 {
@@ -249,7 +249,7 @@ namespace PltSim
                 MessageBox.Show("X1の少数部入力に誤りがあります。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            if (ComFuncPty.DelDpFormat(out iConvert, this.Y1_TextBox.Text.ToString(), AngDspPrpty.sDp) == true)
+            if (ComFuncPty.DelDpFormat(out iConvert, this.Y1_TextBox.Text, AngDspPrpty.sDp) == true)
             {
                 if ((iConvert < iMinVal) || (iConvert > iMaxVal))
                 {
@@ -263,7 +263,7 @@ namespace PltSim
                 MessageBox.Show("Y1の少数部入力に誤りがあります。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            if (ComFuncPty.DelDpFormat(out iConvert, this.X2_TextBox.Text.ToString(), 0) == true)
+            if (ComFuncPty.DelDpFormat(out iConvert, this.X2_TextBox.Text, 0) == true)
             {
                 if ((iConvert > iMaxVal) || (iConvert < iMinVal))
                 {
@@ -277,7 +277,7 @@ namespace PltSim
                 MessageBox.Show("X2の少数部入力に誤りがあります。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            if (ComFuncPty.DelDpFormat(out iConvert, this.Y2_TextBox.Text.ToString(), AngDspPrpty.sDp) == true)
+            if (ComFuncPty.DelDpFormat(out iConvert, this.Y2_TextBox.Text, AngDspPrpty.sDp) == true)
             {
                 if ((iConvert > iMaxVal) || (iConvert < iMinVal))
                 {

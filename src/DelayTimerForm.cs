@@ -121,8 +121,7 @@ namespace PltSim
             // shown divided by 60, so 120 is shown as "2" in minutes and "120" in seconds.
             if (iActOpeData[2] != 0)
             {
-                int iTimeWrk = iActOpeData[0] / 60;
-                TimeValTextBox.Text = iTimeWrk.ToString();
+                TimeValTextBox.Text = (iActOpeData[0] / 60).ToString();
             }
             else
             {

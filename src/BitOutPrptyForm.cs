@@ -130,9 +130,9 @@ namespace PltSim
         //実画像一覧設定
         private void OutputIconListSet()
         {
-            // Only Length - 1 entries are listed, so the last image number in iOutputImageNmb
-            // never gets a grid row. Row i shows the image of iOutputImageNmb[i], which the click
-            // handler relies on to map a row back to an image number.
+            // The last entry of iOutputImageNmb is the 65535 end marker, so only Length - 1 entries
+            // are listed. Row i shows the image of iOutputImageNmb[i], which the click handler
+            // relies on to map a row back to an image number.
             int imax = CDataBase.iOutputImageNmb.Length - 1;
             for (int i = 0; i < imax; i++)
             {

@@ -50,7 +50,7 @@ namespace PltSim.Tests
         }
 
         // A data output in another page is found as a contact there is: the page opens in the
-        // second editor with the hit marked (issue 18).
+        // second editor with the hit marked.
         [Fact]
         public void DataOutputInAnotherPageIsFound()
         {

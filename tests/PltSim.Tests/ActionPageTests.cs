@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Threading;
 using Xunit;
@@ -77,6 +78,41 @@ namespace PltSim.Tests
 				Assert.Equal(want.iActOpeData, got.iActOpeData);
 				Assert.Equal(want.dConstA, got.dConstA);
 			}
+		}
+
+		// A page filled to the last row, contacts and links in all 19 columns, is drawn as the
+		// editor draws it on opening: all of it fits the display buffer or is left out, no crash.
+		[Fact]
+		public void FullPageIsDrawn()
+		{
+			CComFunc com;
+			MainForm main = NewMain(out com);
+			ACT_DATA_SIM page = CDataBase.MainActDataSim[0];
+			for (int row = 0; row < 100; row++)
+			{
+				for (int col = 1; col < 20; col++)
+				{
+					Put(page, row, col, col % 2 == 1 ? CCommDef.ACT_COMD.CMD_IN : CCommDef.ACT_COMD.CMD_LINKHORI, 1, 0, 1, 1, 3);
+				}
+			}
+			using (Bitmap bmp = new Bitmap(100, 100))
+			using (Graphics g = Graphics.FromImage(bmp))
+			{
+				Assert.True(TestPlant.Get<CActPaint>(main, "ActPaintMain").MogiActViewPaint(g, 2150, 8525, page.ActDataLine, 1));
+			}
+			main.Dispose();
+		}
+
+		// Double-clicking a timer stored as 120 s opens its window with 120 in seconds, 2 in minutes.
+		[Fact]
+		public void TimerWindowShowsTheValueInItsUnit()
+		{
+			DelayTimerForm form = new DelayTimerForm(null, null, null, null);
+			form.DelayTimerDsp((short)CCommDef.ACT_COMD.CMD_TIMER, new int[] { 120, 0, 0, 0, 0, 0 });
+			Assert.Equal("120", form.Controls.Find("TimeValTextBox", true)[0].Text);
+			form.DelayTimerDsp((short)CCommDef.ACT_COMD.CMD_TIMER, new int[] { 120, 0, 1, 0, 0, 0 });
+			Assert.Equal("2", form.Controls.Find("TimeValTextBox", true)[0].Text);
+			form.Dispose();
 		}
 
 		[Fact]

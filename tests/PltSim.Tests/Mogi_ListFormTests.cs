@@ -81,6 +81,29 @@ namespace PltSim.Tests
             }
         }
 
+        // The blank row of an undefined page before a defined one is not a page to copy:
+        // clicking it and pressing 複写 asks for a page and adds none.
+        [Fact]
+        public void CopyOfABlankRowAsksForAPage()
+        {
+            MainForm main;
+            CComFunc com;
+            Mogi_ListForm list = Open(2, out main, out com);
+            try {
+                CDataBase.MainActDataSim[0].bDef = false;       // only page 2 left
+                list.Mogi_ListFormInit();
+                Select(list, 0);
+                Assert.Equal("複写元の動作定義を選択してください。", TestPlant.Answer(() => Press(list, "CopyButton")));
+
+                Assert.False(CDataBase.MainActDataSim[2].bDef);
+                Assert.False(File.Exists(Path.Combine(com.strProjDirCom, "ActDef03.csv")));
+                Assert.Equal(2, TestPlant.Get<DataGridViewEx>(list, "Mogi_GridViewEx").Rows.Count);
+            }
+            finally {
+                Close(list, main, com);
+            }
+        }
+
         [Fact]
         public void DeleteAsksThenRemovesThePageAndItsFile()
         {
@@ -97,6 +120,26 @@ namespace PltSim.Tests
                 DataGridViewEx grid = TestPlant.Get<DataGridViewEx>(list, "Mogi_GridViewEx");
                 Assert.Equal("", grid[2, 0].Value);
                 Assert.Equal("動作2", grid[2, 1].Value);
+            }
+            finally {
+                Close(list, main, com);
+            }
+        }
+
+        // A double-click in the editor before any cell is chosen does nothing.
+        [Fact]
+        public void EditorDoubleClickBeforeAnyCellDoesNothing()
+        {
+            MainForm main;
+            CComFunc com;
+            Mogi_ListForm list = Open(1, out main, out com);
+            try {
+                Select(list, 0);
+                Press(list, "Kizon_EditButton");
+                Mogi_ActDefForm editor = TestPlant.Get<Mogi_ActDefForm>(list, "Mogi_ActDefLt1");
+                TestPlant.Call(editor, "Mogi_ActPictureBox_MouseDoubleClick", null, new MouseEventArgs(MouseButtons.Left, 2, 300, 100, 0));
+
+                Assert.False(editor.bEditCmdFormsDsp);              // no edit window opened
             }
             finally {
                 Close(list, main, com);

@@ -78,5 +78,24 @@ namespace PltSim.Tests
                 Directory.Delete(comfunc.strProjDirCom, true);
             }
         }
+
+        // A port mistyped as no number is saved as the empty box is: オムロン's 9600.
+        [Fact]
+        public void PortThatIsNoNumberSavesTheDefault()
+        {
+            MainForm main;
+            CComFunc comfunc;
+            EnviSetForm form = Open(out main, out comfunc, 0, 0);
+            try {
+                TestPlant.Get<TextBox>(form, "PortNmbTextBox").Text = "96OO";
+                Save(form, comfunc);
+
+                Assert.Equal(9600, CComFunc.EnvSet.iOmronLanPalam[0]);
+            }
+            finally {
+                main.Dispose();
+                Directory.Delete(comfunc.strProjDirCom, true);
+            }
+        }
     }
 }

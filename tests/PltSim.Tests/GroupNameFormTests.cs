@@ -61,5 +61,22 @@ namespace PltSim.Tests
                 Directory.Delete(comfunc.strProjDirCom, true);
             }
         }
+
+        // A name with a comma is refused, and the group keeps the name it had.
+        [Fact]
+        public void NameWithACommaIsRefusedAndTheOldNameStays()
+        {
+            MainForm main = new MainForm();
+            CComFunc comfunc = TestPlant.Get<CComFunc>(main, "ComFunc");
+            try {
+                CDataBase.strPlantGrpName[0] = "タンク";
+                SaveNames(main, comfunc, "タンク,ポンプ");
+                Assert.Equal("タンク", CDataBase.strPlantGrpName[0]);
+            }
+            finally {
+                main.Dispose();
+                Directory.Delete(comfunc.strProjDirCom, true);
+            }
+        }
     }
 }

@@ -186,5 +186,33 @@ namespace PltSim.Tests
 			BitIn_DefForm edit = SaveAndReopen<BitIn_DefForm>("BitInButton", f => { Bits(f.DigitalInputBuf, 51, "1"); Assert.False(f.BitInDefSaveExe()); });
 			Assert.Null(edit.DigitalInputBuf[0].strDgDevNmb);
 		}
+
+		// Enter pressed in 数値出力's grid before any cell is picked, as the editor opens, does nothing.
+		[Fact]
+		public void EnterBeforeAnyCellIsPickedDoesNothing()
+		{
+			MainForm main;
+			DataOutDefForm edit = (DataOutDefForm)Click(OpenMenu(out main), "DataOutButton");
+			Assert.Null(((DataGridView)Field(edit, "DataOutGridViewEx")).CurrentCell);
+			Invoke(edit, "DataOutGridViewEx_KeyDown", null, new KeyEventArgs(Keys.Return));
+		}
+
+		// After an edit the kind is changed with the keyboard (no click): a warning comes, the grid is reloaded
+		// and saving writes none of IOC's rows under W.
+		[Fact]
+		public void KindChangedByKeyboardAfterAnEditReloads()
+		{
+			MainForm main;
+			BitIn_DefForm edit = (BitIn_DefForm)Click(OpenMenu(out main), "BitInButton");
+			Bits(edit.DigitalInputBuf, 3, "10.");
+			Invoke(edit, "BitIn_GridViewEx_CellMouseClick", null, new DataGridViewCellMouseEventArgs(1, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+			ComboBox kind = (ComboBox)Field(edit, "MemKindComboBox");
+			kind.SelectedIndex = 1;
+			// Windows then raises TextChanged; Mono's list combo does not, so it is raised here.
+			string strWarn = TestPlant.Answer(() => Invoke(edit, "MemKindComboBox_TextChanged", kind, EventArgs.Empty));
+			edit.BitInDefSaveExe();
+			Assert.Equal(0, CDataBase.iDgtInDevQty[2]);		// W is kind 3
+			Assert.StartsWith("編集したデータが失われます", strWarn);
+		}
 	}
 }

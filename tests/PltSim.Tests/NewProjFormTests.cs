@@ -92,5 +92,25 @@ namespace PltSim.Tests
             Assert.Equal(before, File.Exists(AdminFile(main)) ? File.ReadAllText(AdminFile(main)) : null);
             main.Dispose();
         }
+
+        // A new project is made: the macro devices keep their default definitions (S1 ..., U1 ...).
+        [Fact]
+        public void MakeKeepsTheDefaultMacroDevices()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "NewProj" + Guid.NewGuid().ToString("N"));
+            MainForm main = new MainForm();
+            byte[] before = File.ReadAllBytes(AdminFile(main));
+            try {
+                Make(main, "マクロ", folder);
+
+                Assert.Equal("S1", CDataBase.McDgtIn_Def[0].strDgDevNmb);
+                Assert.Equal("数値入力１", CDataBase.McAngIn_Def[0].strAnalogName);
+            }
+            finally {
+                File.WriteAllBytes(AdminFile(main), before);     // the machine's project list as it was
+                main.Dispose();
+                Directory.Delete(folder, true);
+            }
+        }
     }
 }

@@ -68,5 +68,30 @@ namespace PltSim.Tests
                 }
             }
         }
+
+        // A name typed into the name box, with no project picked from the list or read from a
+        // folder, is refused with a warning and nothing is registered.
+        [Fact]
+        public void TypedNameWithoutAProjectIsRefused()
+        {
+            foreach (Form f in new System.Collections.ArrayList(Application.OpenForms)) {
+                f.Dispose();
+            }
+            MainForm main = new MainForm();
+            CComFunc comfunc = TestPlant.Get<CComFunc>(main, "ComFunc");
+            string strAdmin = comfunc.strDataFldPath + @"\Data\ProjAdmin.csv";
+            byte[] byAdmin = File.ReadAllBytes(strAdmin);
+            try {
+                ProjReadForm read = new ProjReadForm(main, comfunc);
+                read.Show();
+                TestPlant.Get<TextBox>(read, "ProjNameTextBox").Text = "ReadBack";
+                Assert.Equal("読み込むプロジェクトを選択してください。", TestPlant.Answer(() => TestPlant.Get<Button>(read, "ReadButton").PerformClick()));
+                Assert.Equal(byAdmin, File.ReadAllBytes(strAdmin));
+            }
+            finally {
+                File.WriteAllBytes(strAdmin, byAdmin);     // the machine's project list as it was
+                main.Dispose();
+            }
+        }
     }
 }

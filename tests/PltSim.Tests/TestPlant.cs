@@ -38,8 +38,12 @@ namespace PltSim.Tests
                 }
             };
             timer.Start();
-            press();
-            timer.Stop();
+            try {
+                press();
+            }
+            finally {
+                timer.Stop();       // a press that throws leaves no timer to answer later tests' boxes
+            }
             return text;
         }
 

@@ -57,7 +57,7 @@ namespace PltSim.Tests
             }
         }
 
-        // Issue 14: with RS232C saved for CP1L/CP1H, picking CJ (Ethernet only) shows and saves Ethernet.
+        // With RS232C saved for CP1L/CP1H, picking CJ (Ethernet only) shows and saves Ethernet.
         [Fact]
         public void ModelPickSavesTheLinkTypeShown()
         {

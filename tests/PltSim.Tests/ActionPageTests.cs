@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace PltSim.Tests
@@ -229,6 +230,29 @@ namespace PltSim.Tests
 			DataGridViewEx grid = TestPlant.Get<DataGridViewEx>(list, "Mogi_GridViewEx");
 			Assert.Equal("給水", grid[2, 0].Value);
 			Assert.False(File.Exists(Path.Combine(com.strProjDirCom, "ActDef01.csv")));	// showing saves nothing
+			main.Dispose();
+		}
+
+		// 動作マクロ設定一覧: an unused macro selected and deleted (削除, はい) loses its file, and
+		// 新規 then opens the editor on the freed slot.
+		[Fact]
+		public void ADeletedMacrosSlotTakesANewOne()
+		{
+			CComFunc com;
+			MainForm main = NewMain(out com);
+			CDataBase.MacroDefData[0].bDef = true;
+			CDataBase.MacroDefData[0].strSim_Name = "給水";
+			com.MacroActDefFileMakeSave(0);
+			ComActListForm list = new ComActListForm(null, TestPlant.Get<CActPaint>(main, "ActPaintMain"), com);
+			list.Show();
+			list.ComListFormInit();
+			TestPlant.Call(list, "ComActGridViewEx_CellClick", null, new DataGridViewCellEventArgs(0, 0));
+			TestPlant.Answer(() => TestPlant.Call(list, "DeleteButton_Click", null, EventArgs.Empty));
+			Assert.Empty(Directory.GetFiles(com.strProjDirCom, "*.mcr"));
+			TestPlant.Call(list, "NewEditButton_Click", null, EventArgs.Empty);
+			ComActDefineForm editor = TestPlant.Get<ComActDefineForm>(list, "ComActDefnLt");
+			Assert.Equal("", TestPlant.Get<TextBox>(editor, "ComActName_TextBox").Text);
+			editor.Dispose();
 			main.Dispose();
 		}
 	}

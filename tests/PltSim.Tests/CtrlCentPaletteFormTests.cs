@@ -82,5 +82,22 @@ namespace PltSim.Tests
             cc.Dispose();               // put away without saving the list
             main.Dispose();
         }
+
+        // A click on the header of each grid's mark column, and a double-click on the header of
+        // the bit inputs' state column, do nothing.
+        [Fact]
+        public void HeaderClicksOnTheMarkAndStateColumnsDoNothing()
+        {
+            MainForm main = TestPlant.Make();
+            CtrlCentForm cc = Open(main);
+            MouseEventArgs left = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
+            TestPlant.Call(cc, "BitOutGridView_C_CellMouseClick", null, new DataGridViewCellMouseEventArgs(5, -1, 0, 0, left));
+            TestPlant.Call(cc, "BitInGridView_C_CellMouseClick", null, new DataGridViewCellMouseEventArgs(5, -1, 0, 0, left));
+            TestPlant.Call(cc, "DataOutGridView_C_CellMouseClick", null, new DataGridViewCellMouseEventArgs(6, -1, 0, 0, left));
+            TestPlant.Call(cc, "DataInGridView_C_CellMouseClick", null, new DataGridViewCellMouseEventArgs(6, -1, 0, 0, left));
+            TestPlant.Call(cc, "BitInGridView_C_CellDoubleClick", null, new DataGridViewCellEventArgs(4, -1));
+            cc.Dispose();
+            main.Dispose();
+        }
     }
 }

@@ -76,5 +76,25 @@ namespace PltSim.Tests
             logdsp.Close();
             main.Dispose();
         }
+
+        // A log saved before its first sample, the header alone, opens in the viewer.
+        [Fact]
+        public void LogDspFormOpensALogWithNoSamplesYet()
+        {
+            MainForm main = TestPlant.Make();
+            CComFunc comfunc = TestPlant.Get<CComFunc>(main, "ComFunc");
+            comfunc.strProjDirCom = TempDir();
+            LOGGING_DEF LogDef = new LOGGING_DEF { LogDev = new CTRLBLK_INOUT_DEV[200], iLogPitch = 1, strSaveFolder = comfunc.strProjDirCom, strLogFileName = "head.csv" };
+            LogDef.LogDev[0] = new CTRLBLK_INOUT_DEV { sDevKind = 4, iDevNmb = 100, iDevBit = 99 };
+            comfunc.LoggingSetFileSave(LogDef);
+            comfunc.LoggingSetFileRead();
+            TestPlant.Get<CLogging>(main, "LoggingMain").LoggingDataFileSave();
+
+            LogDspForm logdsp = new LogDspForm(comfunc);
+            logdsp.Show();
+            Assert.True(logdsp.LoggingDspInit(Path.Combine(comfunc.strProjDirCom, "head.csv")));
+            logdsp.Close();
+            main.Dispose();
+        }
     }
 }

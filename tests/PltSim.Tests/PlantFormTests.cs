@@ -35,5 +35,24 @@ namespace PltSim.Tests
             plant.Close();
             main.Dispose();
         }
+
+        // A write of iWrtDevLen words, the most one command carries, queued while nothing waits,
+        // is taken by the link with all its words.
+        [Fact]
+        public void AWriteOfTheMostWordsIsTakenWhole()
+        {
+            MainForm main = TestPlant.Make();
+            CComnica com = TestPlant.Get<CComnica>(main, "Comnica");
+            WRT_DEV[] sent = new WRT_DEV[com.iWrtDevLen];
+            for (int i = 0; i < sent.Length; i++)
+                sent[i] = new WRT_DEV { sDevKnd = 4, iDevAdr = 100 + i, usVal = (ushort)i, sAcceType = 2 };
+            com.ComiCmdRegs(2, 0, sent);
+            int iCmd, iOpe;
+            WRT_DEV[] dev = new WRT_DEV[com.iWrtDevLen];
+            Assert.True(com.ReadComiReq(out iCmd, out iOpe, ref dev));
+            Assert.Equal(2, iCmd);
+            Assert.Equal(sent, dev);
+            main.Dispose();
+        }
     }
 }

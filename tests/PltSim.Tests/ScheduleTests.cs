@@ -39,6 +39,28 @@ namespace PltSim.Tests
             main.Dispose();
         }
 
+        // 10:30 typed into step 0's hour cell: 保存 says what it takes and saves nothing.
+        [Fact]
+        public void SaveRefusesTextThatIsNotANumber()
+        {
+            MainForm main = TestPlant.Make();
+            CComFunc comfunc = TestPlant.Get<CComFunc>(main, "ComFunc");
+            comfunc.strProjDirCom = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            TestPlant.Call(main, "ScheduleButton_Click", null, EventArgs.Empty);
+            Form form = Application.OpenForms["ScheduleForm"];
+            try
+            {
+                TestPlant.Get<DataGridView>(form, "SchedTimeGridViewEx")[1, 0].Value = "10:30";
+                Assert.Equal("0から65535までの整数を入力してください。", TestPlant.Answer(() => TestPlant.Call(form, "SaveButton_Click", null, EventArgs.Empty)));
+                Assert.Empty(System.IO.Directory.GetFiles(comfunc.strProjDirCom));
+            }
+            finally
+            {
+                form.Close();
+                main.Dispose();
+            }
+        }
+
         [Fact]
         public void ScheduleRunsOnWithItsWindowClosed()
         {

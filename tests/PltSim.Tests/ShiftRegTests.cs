@@ -111,5 +111,31 @@ namespace PltSim.Tests
                 at(s);
             Assert.Equal(0x0004, sim.usPlcMemorySim[0, 0]);  // moved on to position 2: X0.2
         }
+
+        // With D100 also as the entry data, a part put in while D100 = 7 shows 7 at position 3;
+        // the next shift, with no part behind it, shows 0 there.
+        [Fact]
+        public void APartsDataIsNotCarriedIntoTheEmptyPositionsBehindIt()
+        {
+            SaveOnFormAndRead();
+            CDataBase.SftRegEmt[0].PutDataOutDev[0] = CDataBase.SftRegEmt[0].PutDataOutDev[3];
+            CShiftRegEmt run = TestPlant.Get<CShiftRegEmt>(sim, "SftRegEmtSim");
+            run.SftRegDataReadProc();
+            ACT_DATA_EMT blk = new ACT_DATA_EMT { iUseMacroNmb = 2, iMacroLinkDev = 1 };
+            DateTime t = DateTime.Today;
+            Action<int> at = s => { sim.dtNowTime = t.AddSeconds(s); run.SftRegCtrlBlckExe(blk); };
+
+            at(0);
+            sim.usPlcMemorySim[3, 0] = 7;
+            sim.usPlcMemorySim[1, 0] |= 0x0008;          // a pulse on the entry Y0.3 puts a part in
+            at(0);
+            sim.usPlcMemorySim[1, 0] &= 0xFFF7;
+            for (int s = 1; s <= 12; s++)
+                at(s);
+            Assert.Equal(7, sim.usPlcMemorySim[3, 0]);      // three shifts: at position 3
+            for (int s = 13; s <= 16; s++)
+                at(s);
+            Assert.Equal(0, sim.usPlcMemorySim[3, 0]);
+        }
     }
 }

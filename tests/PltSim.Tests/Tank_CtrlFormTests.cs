@@ -69,6 +69,35 @@ namespace PltSim.Tests
             }
         }
 
+        // A new block with the ramp's time (X) left empty: 設定 says so and saves nothing.
+        [Fact]
+        public void AnEmptyCurveTimeIsRefusedAndNothingIsSaved()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "Tank" + Guid.NewGuid().ToString("N"));
+            MainForm main = TestPlant.Make();
+            CComFunc com = TestPlant.Get<CComFunc>(main, "ComFunc");
+            CAutoSim sim = TestPlant.Get<CAutoSim>(main, "AutoSim");
+            com.strProjDirCom = Directory.CreateDirectory(dir).FullName;
+            try {
+                Tank_CtrlForm tank = new Tank_CtrlForm(null, null, null, com, null, sim);
+                tank.Show();
+                tank.Tank_DspInit();
+                tank.Controls.Find("TankCtrlTextBox", true)[0].Text = "タンク1";
+                Pick(tank, "RefButton1_Click");
+                Pick(tank, "RefButton4_Click");
+                tank.Controls.Find("UpXTextBox3", true)[0].Text = "";
+                tank.Controls.Find("UpYTextBox3", true)[0].Text = "100";
+                Assert.Equal("数値を設定してください。", TestPlant.Answer(() => TestPlant.Call(tank, "SetButton1_Click", null, EventArgs.Empty)));
+                Assert.False(sim.bTankDataRead);
+                Assert.Empty(Directory.GetFiles(dir));
+                tank.Close();
+            }
+            finally {
+                main.Dispose();
+                Directory.Delete(dir, true);
+            }
+        }
+
         [Fact]
         public void UpRampSetOnTheFormRaisesItsOutputInTheSimulation()
         {

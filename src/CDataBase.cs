@@ -639,8 +639,7 @@ namespace PltSim
                 for (j = 0; j < iMax; j++)  //種別の数量で分ける
                 {
                     // A group number of 0 skips only this entry. Devices of the same kind after
-                    // it are still grouped. Values above 8
-                    // would index past the 8 rows.
+                    // it are still grouped. Values above 8 would index past the 8 rows.
                     if (DgtIn_Def[i, j].sGrpNmb == 0) //グループなしは放棄する⇒００エリアは使用しない
                     {
                         continue;

@@ -424,25 +424,7 @@ namespace PltSim
             MacroDefDataLst[this.iEditMacroNmb].strSim_Explant = "";  
            
             //動作マクロの初期化
-            for (int j = 0; j < MacroDefDataLst[iEditMacroNmb].ActDataLine.Length; j++)
-            {
-                MacroDefDataLst[iEditMacroNmb].ActDataLine[j].ActComment.iRow = 0;
-                MacroDefDataLst[iEditMacroNmb].ActDataLine[j].ActComment.strComme = "";
-                MacroDefDataLst[iEditMacroNmb].ActDataLine[j].ActComment.bMukou = false;
-                for (int m = 0; m < MacroDefDataLst[iEditMacroNmb].ActDataLine[j].ActDataEmt.Length; m++)
-                {
-                    MacroDefDataLst[iEditMacroNmb].ActDataLine[j].ActDataEmt[m].iCol = 0;
-                    MacroDefDataLst[iEditMacroNmb].ActDataLine[j].ActDataEmt[m].iRow = 0;
-                    MacroDefDataLst[iEditMacroNmb].ActDataLine[j].ActDataEmt[m].iActImage = 0;
-                    MacroDefDataLst[iEditMacroNmb].ActDataLine[j].ActDataEmt[m].sKind = 0;
-                    MacroDefDataLst[iEditMacroNmb].ActDataLine[j].ActDataEmt[m].sActComd = 0;
-                    Array.Clear(MacroDefDataLst[iEditMacroNmb].ActDataLine[j].ActDataEmt[m].iActOpeData, 0, 15);
-                    MacroDefDataLst[iEditMacroNmb].ActDataLine[j].ActDataEmt[m].dConstA = 0;
-                    MacroDefDataLst[iEditMacroNmb].ActDataLine[j].ActDataEmt[m].dConstB = 0;
-                    MacroDefDataLst[iEditMacroNmb].ActDataLine[j].ActDataEmt[m].iUseMacroNmb = 0;
-                    MacroDefDataLst[iEditMacroNmb].ActDataLine[j].ActDataEmt[m].iMacroLinkDev = 0;
-                }
-            }
+            MacroLineClear(MacroDefDataLst[iEditMacroNmb].ActDataLine);
             Array.Clear(MacroDefDataLst[iEditMacroNmb].PlcOutDev, 0, 20);
             Array.Clear(MacroDefDataLst[iEditMacroNmb].PlcInDev, 0, 20);
             CDataBase.MacroDefData[this.iEditMacroNmb].bDef = false;
@@ -452,33 +434,40 @@ namespace PltSim
             Array.Clear(CDataBase.MacroDefData[iEditMacroNmb].PlcOutDev, 0, 20);
             Array.Clear(CDataBase.MacroDefData[iEditMacroNmb].PlcInDev, 0, 20);
 
-            int i;
-            int k = 20;
-            for (i = 0; i < 100; i++)
-            {
-                CDataBase.MacroDefData[iEditMacroNmb].ActDataLine[i].ActComment.iRow = 0;
-                CDataBase.MacroDefData[iEditMacroNmb].ActDataLine[i].ActComment.strComme = "";
-                CDataBase.MacroDefData[iEditMacroNmb].ActDataLine[i].ActComment.bMukou = false;
-                for (int n = 0; n < k; n++)
-                {
-                    CDataBase.MacroDefData[iEditMacroNmb].ActDataLine[i].ActDataEmt[n].iCol = 0;
-                    CDataBase.MacroDefData[iEditMacroNmb].ActDataLine[i].ActDataEmt[n].iRow = 0;
-                    CDataBase.MacroDefData[iEditMacroNmb].ActDataLine[i].ActDataEmt[n].iActImage = 0;
-                    CDataBase.MacroDefData[iEditMacroNmb].ActDataLine[i].ActDataEmt[n].sKind = 0;
-                    CDataBase.MacroDefData[iEditMacroNmb].ActDataLine[i].ActDataEmt[n].sActComd = 0;
-                    Array.Clear(CDataBase.MacroDefData[iEditMacroNmb].ActDataLine[i].ActDataEmt[n].iActOpeData, 0, 15);
-
-                    CDataBase.MacroDefData[iEditMacroNmb].ActDataLine[i].ActDataEmt[n].dConstA = 0;
-                    CDataBase.MacroDefData[iEditMacroNmb].ActDataLine[i].ActDataEmt[n].dConstB = 0;
-                    CDataBase.MacroDefData[iEditMacroNmb].ActDataLine[i].ActDataEmt[n].iUseMacroNmb = 0;
-                    CDataBase.MacroDefData[iEditMacroNmb].ActDataLine[i].ActDataEmt[n].iMacroLinkDev = 0;
-                }
-            }
+            MacroLineClear(CDataBase.MacroDefData[iEditMacroNmb].ActDataLine);
            
             // Removes the stored definition file for the slot. The grid is then rebuilt, and a
             // cleared slot at the end disappears from the list.
             ComFuncComLst.MacroActDefFileDelete(this.iEditMacroNmb);            //動作マクロのファイルを削除する
             this.MacroDefNameDsp();
+        }
+
+        /// <summary>
+        /// Blanks every line of a macro slot in place, the comment and each element. The element
+        /// and operation-value arrays stay allocated, because MacroDefLoadCopy and MacroDefSaveCopy
+        /// copy into them.
+        /// </summary>
+        private static void MacroLineClear(ACT_DATA[] ActDataLine)
+        {
+            for (int i = 0; i < ActDataLine.Length; i++)
+            {
+                ActDataLine[i].ActComment.iRow = 0;
+                ActDataLine[i].ActComment.strComme = "";
+                ActDataLine[i].ActComment.bMukou = false;
+                for (int n = 0; n < ActDataLine[i].ActDataEmt.Length; n++)
+                {
+                    ActDataLine[i].ActDataEmt[n].iCol = 0;
+                    ActDataLine[i].ActDataEmt[n].iRow = 0;
+                    ActDataLine[i].ActDataEmt[n].iActImage = 0;
+                    ActDataLine[i].ActDataEmt[n].sKind = 0;
+                    ActDataLine[i].ActDataEmt[n].sActComd = 0;
+                    Array.Clear(ActDataLine[i].ActDataEmt[n].iActOpeData, 0, 15);
+                    ActDataLine[i].ActDataEmt[n].dConstA = 0;
+                    ActDataLine[i].ActDataEmt[n].dConstB = 0;
+                    ActDataLine[i].ActDataEmt[n].iUseMacroNmb = 0;
+                    ActDataLine[i].ActDataEmt[n].iMacroLinkDev = 0;
+                }
+            }
         }
 
         private void ComActListForm_FormClosing(object sender, FormClosingEventArgs e)

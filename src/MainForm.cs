@@ -1766,6 +1766,7 @@ namespace PltSim
             FileStream fs = new FileStream(strPath, FileMode.Open, FileAccess.Read);
             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf
                 = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            bf.Binder = new CRsumBinder();      // 再学習データの型だけを復元する
             //バイナリファイルから読み込んで逆シリアル化し、オブジェクトを復元する
             object obj = bf.Deserialize(fs);
             fs.Close();

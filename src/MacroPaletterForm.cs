@@ -548,10 +548,9 @@ namespace PltSim
 			}
 			else if (iFuncGrp == 2)
 			{
-				// In the logic group, rows 0 to 7 map to commands 13 to 19 and rows 8 to 12 map to
-				// 24 to 28. Row 1 has no case, so it is sent with whatever command the buffer
-				// already holds.
-				if (iFuncSelectRow <= 7)
+				// In the logic group, rows 0 to 6 map to commands 13 to 19, rows 7 to 11 to 24 to
+				// 28, and rows 12 and 13 to 33 and 34, as in the action palette.
+				if (iFuncSelectRow <= 6)
 				{
 					DirectFuncSet(iFuncSelectRow);
 				}
@@ -566,20 +565,26 @@ namespace PltSim
 		{
 			switch (iSelectFunc)
 			{
-				case 8:
+				case 7:
 					FuncDspBuff[iFuncSelectRow].sActComd = 24;
 					break;
-				case 9:
+				case 8:
 					FuncDspBuff[iFuncSelectRow].sActComd = 25;
 					break;
-				case 10:
+				case 9:
 					FuncDspBuff[iFuncSelectRow].sActComd = 26;
 					break;
-				case 11:
+				case 10:
 					FuncDspBuff[iFuncSelectRow].sActComd = 27;
 					break;
-				case 12:
+				case 11:
 					FuncDspBuff[iFuncSelectRow].sActComd = 28;
+					break;
+				case 12:
+					FuncDspBuff[iFuncSelectRow].sActComd = 33;
+					break;
+				case 13:
+					FuncDspBuff[iFuncSelectRow].sActComd = 34;
 					break;
 			}
 			// The buffer is indexed by the selected function. Because iSelectFunc always equals
@@ -595,22 +600,22 @@ namespace PltSim
 				case 0:
 					FuncDspBuff[iFuncSelectRow].sActComd = 13;
 					break;
-				case 2:
+				case 1:
 					FuncDspBuff[iFuncSelectRow].sActComd = 14;
 					break;
-				case 3:
+				case 2:
 					FuncDspBuff[iFuncSelectRow].sActComd = 15;
 					break;
-				case 4:
+				case 3:
 					FuncDspBuff[iFuncSelectRow].sActComd = 16;
 					break;
-				case 5:
+				case 4:
 					FuncDspBuff[iFuncSelectRow].sActComd = 17;
 					break;
-				case 6:
+				case 5:
 					FuncDspBuff[iFuncSelectRow].sActComd = 18;
 					break;
-				case 7:
+				case 6:
 					FuncDspBuff[iFuncSelectRow].sActComd = 19;
 					break;
 			}

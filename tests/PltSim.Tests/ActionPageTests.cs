@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -252,6 +253,29 @@ namespace PltSim.Tests
 			TestPlant.Call(list, "NewEditButton_Click", null, EventArgs.Empty);
 			ComActDefineForm editor = TestPlant.Get<ComActDefineForm>(list, "ComActDefnLt");
 			Assert.Equal("", TestPlant.Get<TextBox>(editor, "ComActName_TextBox").Text);
+			editor.Dispose();
+			main.Dispose();
+		}
+
+		// 動作マクロ設定: a link cell right-clicked in the editor takes the command of the row picked
+		// in the palette's logic list, AND開始 for row 1.
+		[Fact]
+		public void ALinkCellTakesTheLogicRowPickedInThePalette()
+		{
+			CComFunc com;
+			MainForm main = NewMain(out com);
+			ComActListForm list = new ComActListForm(null, TestPlant.Get<CActPaint>(main, "ActPaintMain"), com);
+			list.Show();
+			list.ComListFormInit();
+			TestPlant.Call(list, "NewEditButton_Click", null, EventArgs.Empty);
+			ComActDefineForm editor = TestPlant.Get<ComActDefineForm>(list, "ComActDefnLt");
+			// Row 0's first link cell, as a left click on it selects it.
+			foreach (var f in new[] { Tuple.Create("iSelRow", 0), Tuple.Create("iSelCol", 2), Tuple.Create("iSelectCellKind", 2) })
+				typeof(ComActDefineForm).GetField(f.Item1, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(editor, f.Item2);
+			TestPlant.Call(editor, "ComActPictureBox_MouseClick", null, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
+			MacroPaletterForm palette = TestPlant.Get<MacroPaletterForm>(editor, "ComActPaletDef");
+			TestPlant.Call(palette, "SystemDataGridViewEx2_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 1));
+			Assert.Equal((short)ACT_COMMD.AND_ST, TestPlant.Get<ACT_DATA[]>(editor, "ComActData_Sub")[0].ActDataEmt[2].sActComd);
 			editor.Dispose();
 			main.Dispose();
 		}

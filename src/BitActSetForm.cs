@@ -100,6 +100,11 @@ namespace PltSim
                 // null the dialog just closes.
                 ActPatetteSet.BitDevActSet(OnRadioButton.Checked, KeepCheckBox.Checked);
             }
+            /* インライン指令画面から操作した場合 */
+            else if (MacroPaletSet != null)
+            {
+                MacroPaletSet.BitDevActSet(OnRadioButton.Checked, KeepCheckBox.Checked);
+            }
             /* 内部メモリー設定ﾓﾆﾀ画面から操作した場合 */
             else if (InnMemSet != null)
             {

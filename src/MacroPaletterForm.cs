@@ -402,7 +402,7 @@ namespace PltSim
 			ScrCtrlDevXhg(iDspScreen);
 		}
 
-		private void BitDevActSet(bool blOnOff, bool blKeep)
+		public void BitDevActSet(bool blOnOff, bool blKeep)
 		{
 			MacroIoDspBuff[iSelectRow].blOnOff = blOnOff;
 			MacroIoDspBuff[iSelectRow].blKeep = blKeep;

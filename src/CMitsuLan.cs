@@ -631,13 +631,15 @@ namespace PltSim
             return false;
         }
         /// <summary>
-        /// Judges a binary reply by its end code. Bytes 9 and 10 must both be zero; any other value
-        /// counts as a failed reply and leads to a resend.
+        /// Judges a binary reply by its length and end code. The iLen bytes read must hold the 9
+        /// header bytes and the data length given in bytes 7 and 8, and bytes 9 and 10 must both be
+        /// zero; anything else counts as a failed reply and leads to a resend.
         /// </summary>
-        private bool JudReadData_Bin()
+        private bool JudReadData_Bin(int iLen)
         {
             // Offsets 9 and 10 are END_CODE_POS_1E (2) plus 7 and 8.
-            if ((byRecvData[END_CODE_POS_1E+7] == 0) && 
+            if ((iLen >= 11) && (iLen >= 9 + (byRecvData[7] | (byRecvData[8] << 8))) &&
+                (byRecvData[END_CODE_POS_1E+7] == 0) && 
                 (byRecvData[END_CODE_POS_1E + 8] == 0))
             {
                 return true;
@@ -696,14 +698,14 @@ namespace PltSim
                     DebugMitsuLan.MitsuSendDataMoniLan_Bin(bySendBuffBin, iSendLen);
                     //受信待ちタイム
                     ns.ReadTimeout = 2000;
-                    // iLen is used only for the monitor display. The end code check reads fixed
-                    // offsets no matter how many bytes arrived.
+                    // iLen is the byte count the reply check needs, so a short or empty read
+                    // is not judged on bytes left from an earlier reply.
                     iLen = ns.Read(byRecvData, 0, byRecvData.Length);
                     DebugMitsuLan.MitsuRecvDataMoniLan_Bin(byRecvData, iLen);
 
                     for (i = 0; i < SEND_AGN_NMB; i++)
                     {
-                        if (JudReadData_Bin())
+                        if (JudReadData_Bin(iLen))
                         {
                             bGood = true;
                             break;
@@ -1162,7 +1164,7 @@ namespace PltSim
 
                     for (i = 0; i < SEND_AGN_NMB; i++)
                     {
-                        if (JudReadData_Bin())
+                        if (JudReadData_Bin(iLen))
                         {
                             bGood = true;
                             break;

@@ -196,11 +196,12 @@ namespace PltSim
                 //リクエスト判断
                 if (ComiOmrLan.ReadComiReq(out iProcCmd, out iProcOpe, ref WrtDev))
                 {
-                    // A new request restarts from the first block, the first write entry and the
-                    // node handshake.
+                    // A new request restarts from the first block, the first write entry, the
+                    // node handshake and the resend count.
                     iWrtDevPnt = 0;
                     iComiDefPt = 0;
                     iFinsSeq = 0;
+                    iSendAgnCnt = 0;
                     //リードの場合
                     if (iProcCmd == 1)
                     {
@@ -377,7 +378,6 @@ namespace PltSim
                 NetStream.Write(bySendData, 0, iSendLen);
 
                 iFinsSeq = 1;
-                iSendAgnCnt = 0;
             }
             catch
             {
@@ -401,8 +401,10 @@ namespace PltSim
 
                 DebugOmrLan.OmronRecvDataMoniLan(byRecvData, iRead);
 
-                // Bytes 12–15 hold the error code. Only all zeros is accepted.
-                if ((byRecvData[NODE_DATALEN] == 0x00) &&
+                // The reply must hold the node address (bytes 20–23), and bytes 12–15 hold the
+                // error code. Only all zeros is accepted.
+                if ((iRead >= MY_NODE_LEN + 4) &&
+                    (byRecvData[NODE_DATALEN] == 0x00) &&
                     (byRecvData[NODE_DATALEN + 1] == 0x00) &&
                     (byRecvData[NODE_DATALEN + 2] == 0x00) &&
                     (byRecvData[NODE_DATALEN + 3] == 0x00))
@@ -417,13 +419,15 @@ namespace PltSim
                     iPlcNodeAdr = BinData.iData;
 
                     iFinsSeq = 2;
+                    iSendAgnCnt = 0;
                 }
                 else
                 {
-                    // After a bad handshake reply, the handshake is sent again from step 0.
-                    // SEND_AGN_NMB bounds the number of tries.
+                    // After a bad handshake reply, the connection is closed and the handshake is
+                    // sent again from step 0. SEND_AGN_NMB bounds the number of tries.
                     if (iSendAgnCnt < SEND_AGN_NMB)
                     {
+                        SimClient.Close();
                         iFinsSeq = 0;
                         iSendAgnCnt += 1;
                     }
@@ -533,7 +537,6 @@ namespace PltSim
                 NetStream.Write(bySendData, 0, iSendLen);
 
                 iFinsSeq = 3;
-                iSendAgnCnt = 0;
             }
             catch
             {
@@ -557,9 +560,9 @@ namespace PltSim
 
                 DebugOmrLan.OmronRecvDataMoniLan(byRecvData, iRead);
 
-                // Reply data begins at offset 30. Omron_MemSetLan receives that offset with the
-                // whole buffer.
-                if (JudPlcRecvData())
+                // Reply data begins at offset 30, 2 bytes a word. Omron_MemSetLan receives that
+                // offset with the whole buffer.
+                if (JudPlcRecvData(iRead, FINS_ANSDATA_POS + (ComiDef.iEndDevAdr - ComiDef.iStartDevAdr + 1) * 2))
                 {
 
                     PlcImgOmrLan.Omron_MemSetLan(ComiDef, byRecvData, FINS_ANSDATA_POS);
@@ -568,6 +571,7 @@ namespace PltSim
                     // tick starts with a new handshake.
                     iComiDefPt += 1;
                     iFinsSeq = 0;
+                    iSendAgnCnt = 0;
 
                     SimClient.Close();
                 }
@@ -604,11 +608,12 @@ namespace PltSim
          *  受信電文の判定
          *  bool 正常:true 異常:false
          */
-        private bool JudPlcRecvData()
+        private bool JudPlcRecvData(int iRead, int iNeedLen)
         {
-            // A reply is accepted only when the error code (12–15) and both end code bytes (28,
-            // 29) are zero.
-            if ((byRecvData[NODE_DATALEN] == 0x00) &&
+            // A reply is accepted only when iRead bytes came, at least iNeedLen, and the error
+            // code (12–15) and both end code bytes (28, 29) are zero.
+            if ((iRead >= iNeedLen) &&
+                (byRecvData[NODE_DATALEN] == 0x00) &&
                 (byRecvData[NODE_DATALEN + 1] == 0x00) &&
                 (byRecvData[NODE_DATALEN + 2] == 0x00) &&
                 (byRecvData[NODE_DATALEN + 3] == 0x00) &&
@@ -748,7 +753,6 @@ namespace PltSim
                 NetStream.Write(bySendData, 0, iSendLen);
 
                 iFinsSeq = 3;
-                iSendAgnCnt = 0;
             }
             catch
             {
@@ -772,12 +776,13 @@ namespace PltSim
 
                 DebugOmrLan.OmronRecvDataMoniLan(byRecvData, iRead);
 
-                if (JudPlcRecvData())
+                if (JudPlcRecvData(iRead, FINS_ANSDATA_POS))
                 {
                     // After an acknowledged write, the next entry is sent on the same connection.
                     // DevWrite ends the sequence when it reaches the terminator.
                     iWrtDevPnt += 1;
                     iFinsSeq = 2;
+                    iSendAgnCnt = 0;
                 }
                 else
                 {

@@ -7,7 +7,8 @@ this machine lacks). It keeps each device area in memory: reads answer from it, 
   --fx PATH        Mitsubishi FX computer link ASCII frames (BR/WR/WT/BT, CR LF) on a pty linked as PATH
   --hostlink PATH  Omron Host Link FINS frames (@...FCS*CR) on a pty linked as PATH
   --ctl PORT       control channel, one command a line: SET <area> <addr> <hex>, GET <area> <addr>,
-                   BAD 1|0 (answer every frame with an error end code / NAK / wrong FCS), QUIT
+                   BAD 1|0 (answer every frame with an error end code / NAK / wrong FCS),
+                   BAD 2 (TCP: close the connection unanswered on a command frame), QUIT
   --time SEC       exit by itself after SEC seconds (default 600)
 Areas: X Y M B (bit points; a word is 16 points from addr), D W, CIO DM WR (words). Binds 127.0.0.1 only.
 Serial: point PltSim at COM1 by running it in PATH's folder (e.g. --fx ./COM1) with
@@ -20,7 +21,7 @@ mem = {a: [0] * 65536 for a in BITS + ('D', 'W', 'CIO', 'DM', 'WR')}
 MC_CODE = {0x9C: 'X', 0x9D: 'Y', 0x90: 'M', 0xA0: 'B', 0xA8: 'D', 0xB4: 'W'}
 FINS_AREA = {0xB0: 'CIO', 0x82: 'DM', 0xB1: 'WR'}
 FINS_BIT = {0x30: 'CIO', 0x31: 'WR'}
-bad = False
+bad = 0
 verbose = False
 lock = threading.Lock()
 
@@ -56,6 +57,8 @@ def recv_n(sock, n):
 
 def mc_frame(q):
 	"""MC protocol 3E binary: 50 00 net pc io(2) st len(2 LE) | timer(2) cmd(2) sub(2) ..."""
+	if bad == 2:
+		return None
 	body, end, data = q[9:], 0, b''
 	cmd, sub = int.from_bytes(body[2:4], 'little'), int.from_bytes(body[4:6], 'little')
 	if cmd == 0x0401 and len(body) >= 12 and body[9] in MC_CODE:
@@ -106,6 +109,8 @@ def fins_frame(q):
 	if int.from_bytes(q[8:12], 'big') == 0:
 		client = int.from_bytes(q[16:20], 'big') or 2
 		return b'FINS' + (16).to_bytes(4, 'big') + (1).to_bytes(4, 'big') + bytes(4) + client.to_bytes(4, 'big') + (1).to_bytes(4, 'big')
+	if bad == 2:
+		return None
 	f = q[16:]
 	end, data = (0, b'') if bad and f[10:12] == b'\x01\x02' else fins(f[10:12], f[12:])
 	if bad:
@@ -128,6 +133,8 @@ class Tcp(socketserver.BaseRequestHandler):
 			log('tcp <', head + body)
 			with lock:
 				reply = frame(head + body)
+			if reply is None:
+				return                                  # BAD 2: the connection closes unanswered
 			log('tcp >', reply)
 			self.request.sendall(reply)
 
@@ -211,7 +218,7 @@ def serial(master, frame, tail):
 
 
 class Ctl(socketserver.StreamRequestHandler):
-	"""Control channel for tests: SET area addr hex / GET area addr / BAD 1|0 / QUIT."""
+	"""Control channel for tests: SET area addr hex / GET area addr / BAD 2|1|0 / QUIT."""
 	def handle(self):
 		global bad
 		for line in self.rfile:
@@ -225,7 +232,7 @@ class Ctl(socketserver.StreamRequestHandler):
 					elif w[0] == 'GET' and w[1] in mem:
 						out = '%04X' % get(w[1], int(w[2]))
 					elif w[0] == 'BAD':
-						bad, out = w[1] == '1', 'OK'
+						bad, out = int(w[1]), 'OK'
 					elif w[0] == 'QUIT':
 						self.wfile.write(b'OK\n')
 						os._exit(0)

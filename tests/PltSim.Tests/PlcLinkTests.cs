@@ -4,6 +4,8 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -56,6 +58,44 @@ namespace PltSim.Tests
             }
         }
 
+        // FINS: a read or a write whose every reply is refused is sent 3 times, then the link is
+        // taken as lost.
+        [Fact]
+        public void AFinsCommandRefusedThreeTimesDropsTheLink()
+        {
+            using (Plc plc = new Plc("--fins", 1, 0, 0, 2)) {
+                plc.Ctl("BAD 1");
+                plc.Com.ComiCmdRegs(1, 0, null);
+                Assert.True(plc.Pump(5, () => !plc.Main.bConnectOk));
+
+                plc.Main.bConnectOk = true;
+                WRT_DEV[] dev = new WRT_DEV[2];
+                dev[0].sDevKnd = 2; dev[0].iDevAdr = 101; dev[0].usVal = 0xBEEF; dev[0].sAcceType = 2;
+                dev[1].sDevKnd = -1;
+                plc.Com.ComiCmdRegs(2, 0, dev);
+                Assert.True(plc.Pump(5, () => !plc.Main.bConnectOk));
+            }
+        }
+
+        // A read whose connection closes with no reply takes nothing into the image, not the
+        // bytes left from the reply before.
+        [Theory]
+        [InlineData("--mc", 2, 0, 0, 4, "D")]
+        [InlineData("--fins", 1, 0, 0, 2, "DM")]
+        public void AReadLeftUnansweredTakesNothingIntoTheImage(string link, int maker, int type, int comiType, int kind, string area)
+        {
+            using (Plc plc = new Plc(link, maker, type, comiType, kind)) {
+                plc.Ctl("SET " + area + " 100 1234");
+                plc.Com.ComiCmdRegs(1, 0, null);
+                Assert.True(plc.Pump(10, () => plc.Image(100) == 0x1234));
+                plc.Image(100) = 0;
+                plc.Ctl("BAD 2");
+                plc.Com.ComiCmdRegs(1, 0, null);
+                plc.Pump(1.5, () => false);
+                Assert.Equal(0, plc.Image(100));
+            }
+        }
+
         [Theory]
         [InlineData("--mc", 2, 0, 0, 4, "D")]
         [InlineData("--fins", 1, 0, 0, 2, "DM")]
@@ -95,6 +135,37 @@ namespace PltSim.Tests
             finally {
                 Directory.Delete(dir, true);
             }
+        }
+
+        // A resume file holding another type than the saved image is refused at 通信, before
+        // that type is built.
+        [Fact]
+        public void AResumeFileOfAnotherTypeIsRefusedUnbuilt()
+        {
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            MainForm main = TestPlant.Make();
+            try {
+                TestPlant.Get<CComFunc>(main, "ComFunc").strProjDirCom = dir;
+                using (FileStream fs = File.Create(Path.Combine(dir, CComFunc.strRsumSetFile))) {
+                    new BinaryFormatter().Serialize(fs, new Probe());
+                }
+                main.bComiStop = true;
+                Assert.ThrowsAny<Exception>(() => TestPlant.Call(main, "ComiStopButton_Click", null, EventArgs.Empty));     // 通信
+                Assert.False(Probe.bBuilt);
+            }
+            finally {
+                main.Dispose();
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Serializable]
+        class Probe
+        {
+            public static bool bBuilt;
+
+            [OnDeserialized]
+            void Built(StreamingContext context) { bBuilt = true; }
         }
 
         // A MainForm whose EnvSet points at a running stand-in, reading D/DM 100..101.
@@ -157,9 +228,9 @@ namespace PltSim.Tests
                 return ctlIn.ReadLine();
             }
 
-            public int Image(int addr)
+            public ref ushort Image(int addr)
             {
-                return img.usPlcMemory[kind - 1, addr - img.iDevTopAdr[kind - 1]];
+                return ref img.usPlcMemory[kind - 1, addr - img.iDevTopAdr[kind - 1]];
             }
 
             // Runs the link as AutoSimTimer does, until done() or the time is up.

@@ -484,8 +484,9 @@ namespace PltSim
                     break;
             }
             // Rebuild the packed buffer and the grid so the deleted block disappears and later
-            // rows move up.
+            // rows move up; the old row number no longer names a block, so none stays selected.
             CtrlListDsp();                  // 制御ブロック表示作成処理
+            iCtrlSelect = -1;               // 制御ブロック選択行初期化
         }        
 
         // 使用中のリソースをすべてクリーンアップ

@@ -40,7 +40,7 @@ namespace PltSim.Tests
         }
 
         // Three blocks; deleting the middle one keeps the others in CtrlAdmin.csv, and the last row
-        // then deletes the last block.
+        // then deletes the last block, after which 既存編集 asks for a block.
         [Fact]
         public void DeletingABlockInTheMiddleKeepsTheOthers()
         {
@@ -62,6 +62,7 @@ namespace PltSim.Tests
                 Delete(list, 1);
                 Assert.Equal(new[] { 1 }, CDataBase.CtrlAdmin.Where(a => a.sCtrlBlkType != 0).Select(a => (int)a.sCtrlNmbInBlck));
                 Assert.False(File.Exists(Path.Combine(dir, "TankCtrl03.csv")));
+                Assert.Equal("編集する制御ブロックを選択してください。", TestPlant.Answer(() => TestPlant.Call(list, "KizonButton_Click", null, EventArgs.Empty)));
             }
             finally {
                 main.Dispose();

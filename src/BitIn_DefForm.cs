@@ -1124,6 +1124,10 @@ namespace PltSim
                 System.Windows.Forms.MessageBox.Show("貼り付ける行を選択してください。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return false;
             }
+            // The template is the current cell's row, whether it was picked by mouse or keyboard.
+            iSelectSell_Col = BitIn_GridViewEx.CurrentCell.ColumnIndex;
+            iSelectSell_Row = BitIn_GridViewEx.CurrentCell.RowIndex;
+
             if (BitIn_GridViewEx[0, iSelectSell_Row].Value == null)
             {
                 if (iSelectSell_Row == 0)

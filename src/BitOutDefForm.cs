@@ -751,6 +751,10 @@ namespace PltSim
                     MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return false;
             }
+            // The template is the current cell's row, whether it was picked by mouse or keyboard.
+            iSelectSell_Col = BitOutGridViewEx.CurrentCell.ColumnIndex;
+            iSelectSell_Row = BitOutGridViewEx.CurrentCell.RowIndex;
+
             // bNowLine is true when the selected row already has an address: that row is the
             // template and is replaced by the paste. Otherwise the row above is the template and
             // pasting starts on the selected row.

@@ -757,6 +757,9 @@ namespace PltSim
                 MessageBox.Show("貼り付ける行を選択してください。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return false;
             }
+            // The template is the current cell's row, whether it was picked by mouse or keyboard.
+            this.iSelectSell_Col = this.DataIn_GridViewEx.CurrentCell.ColumnIndex;
+            this.iSelectSell_Row = this.DataIn_GridViewEx.CurrentCell.RowIndex;
 
             if (DataIn_GridViewEx[0, this.iSelectSell_Row].Value == null)
             {

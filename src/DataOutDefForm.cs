@@ -718,6 +718,10 @@ namespace PltSim
                 MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return false;
             }
+            // The template is the current cell's row, whether it was picked by mouse or keyboard.
+            iSelectSell_Col = DataOutGridViewEx.CurrentCell.ColumnIndex;
+            iSelectSell_Row = DataOutGridViewEx.CurrentCell.RowIndex;
+
             if (DataOutGridViewEx[0, iSelectSell_Row].Value == null)
             {
                 if (iSelectSell_Row == 0)

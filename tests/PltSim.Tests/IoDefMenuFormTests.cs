@@ -197,6 +197,17 @@ namespace PltSim.Tests
 			Invoke(edit, "DataOutGridViewEx_KeyDown", null, new KeyEventArgs(Keys.Return));
 		}
 
+		// 貼り付け in 数値入力 with the first row's cell picked by the keyboard (no click) asks for its address.
+		[Fact]
+		public void PasteOnACellPickedByKeyboardUsesThatRow()
+		{
+			MainForm main;
+			DataIn_DefForm edit = (DataIn_DefForm)Click(OpenMenu(out main), "DataInButton");
+			DataGridView grid = (DataGridView)Field(edit, "DataIn_GridViewEx");
+			grid.CurrentCell = grid[0, 0];
+			Assert.Equal("先頭アドレスを設定してください。", TestPlant.Answer(() => Invoke(edit, "CopyButton_Click", null, EventArgs.Empty)));
+		}
+
 		// After an edit the kind is changed with the keyboard (no click): a warning comes, the grid is reloaded
 		// and saving writes none of IOC's rows under W.
 		[Fact]
